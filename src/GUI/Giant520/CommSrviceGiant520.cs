@@ -132,6 +132,8 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
                         }
                     }
                 }
+                if (cmdreq == null)
+                    continue;
 
                 // A fresh response for each pass carries the command back to listeners so they can
                 // match it to the request.

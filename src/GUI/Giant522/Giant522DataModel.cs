@@ -15,6 +15,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
 
     public class Giant522DataModel
     {
+        private enum Language { NATIONAL = 0 }
        
         public static ArrayList commBaudrate = new ArrayList();
         public static ArrayList commProtocol = new ArrayList();

@@ -1,11 +1,7 @@
 using System.Collections;
 using System.Windows.Forms;
 
-using Com.Interface;
 using Com.DrasaRen.GiantOneSet.Common;
-using Com.DrasaRen.GiantOneSet.Port.C485ASCII;
-using Com.DrasaRen.GiantOneSet.Port.C485Modbus;
-using Com.DrasaRen.GiantOneSet.Port.C485RTU;
 using ZedGraph;
 
 namespace Com.DrasaRen.GiantOneSet.GUI.Giant622

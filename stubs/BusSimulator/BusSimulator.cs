@@ -1,0 +1,187 @@
+// Stand-in for the weighing modules (hardware): a Modbus RTU slave that answers on one end of a
+// socat pty pair for one simulated device per unit address. Each device is a plain register bank
+// (65536 holding registers and coils): FC16 stores, FC03 and FC01 read back what is stored. A frame
+// for another address or with a bad CRC gets no answer. Usage: mono BusSimulator.exe <pty path>
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace BusSimulator
+{
+    public class Device
+    {
+        public readonly ushort[] Registers = new ushort[65536];
+        public readonly bool[] Coils = new bool[65536];
+        /// <summary>32-bit values, high word first, that follow the live measured value.</summary>
+        public readonly List<int> LiveRegisters = new List<int>();
+        /// <summary>16-bit registers that follow the live measured value.</summary>
+        public readonly List<int> LiveRegisters16 = new List<int>();
+
+        public Device(ushort code)
+        {
+            Registers[0xEFF0] = 512;
+            Registers[0xEFF1] = code;
+            Registers[0xEFF2] = 0x0100;
+            Registers[0xEFF3] = 0x0100;
+            switch (code)
+            {
+                case 520:
+                    Preset(0x210, 0x4749, 0x3520, 0x0100, 0x0000);
+                    LiveRegisters.Add(0x28);
+                    Registers[0x2A] = 1;
+                    break;
+            }
+        }
+
+        private void Preset(int start, params int[] values)
+        {
+            for (int i = 0; i < values.Length; i++)
+            {
+                Registers[start + i] = (ushort)values[i];
+            }
+        }
+
+        /// <summary>A weight that swings slowly between 500 and 1500.</summary>
+        public void UpdateLive()
+        {
+            int value = (int)Math.Round(1000 + 500 * Math.Sin(Environment.TickCount / 2000.0));
+            foreach (int register in LiveRegisters)
+            {
+                Registers[register] = (ushort)(value >> 16);
+                Registers[register + 1] = (ushort)value;
+            }
+            foreach (int register in LiveRegisters16)
+            {
+                Registers[register] = (ushort)value;
+            }
+        }
+    }
+
+    public static class Program
+    {
+        public static readonly Dictionary<byte, Device> Devices = new Dictionary<byte, Device>
+        {
+            { 1, new Device(520) }, { 2, new Device(521) }, { 3, new Device(522) },
+            { 4, new Device(524) }, { 5, new Device(622) },
+        };
+
+        public static int Main(string[] args)
+        {
+            using (FileStream line = new FileStream(args[0], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
+            {
+                List<byte> frame = new List<byte>();
+                byte[] buffer = new byte[512];
+                while (true)
+                {
+                    int count = line.Read(buffer, 0, buffer.Length);
+                    if (count <= 0)
+                    {
+                        return 0;
+                    }
+                    for (int i = 0; i < count; i++)
+                    {
+                        frame.Add(buffer[i]);
+                    }
+                    int length = RequestLength(frame);
+                    if (length < 0)
+                    {
+                        frame.Clear();
+                    }
+                    else if (frame.Count >= length)
+                    {
+                        byte[] reply = Answer(frame.GetRange(0, length).ToArray());
+                        frame.Clear();
+                        if (reply != null)
+                        {
+                            line.Write(reply, 0, reply.Length);
+                            line.Flush();
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>Full length of the request begun in frame, 0 while unknown, -1 if not served.</summary>
+        private static int RequestLength(List<byte> frame)
+        {
+            if (frame.Count < 2) return 0;
+            switch (frame[1])
+            {
+                case 1:
+                case 3:
+                    return 8;
+                case 16:
+                    return frame.Count < 7 ? 0 : 9 + frame[6];
+                default:
+                    return -1;
+            }
+        }
+
+        public static ushort Crc16(byte[] buffer, int length)
+        {
+            ushort crc = 0xFFFF;
+            for (int i = 0; i < length; i++)
+            {
+                crc ^= buffer[i];
+                for (int bit = 0; bit < 8; bit++)
+                {
+                    crc = (crc & 1) != 0 ? (ushort)((crc >> 1) ^ 0xA001) : (ushort)(crc >> 1);
+                }
+            }
+            return crc;
+        }
+
+        private static byte[] Answer(byte[] request)
+        {
+            Device device;
+            ushort crc = Crc16(request, request.Length - 2);
+            if (request[request.Length - 2] != (byte)crc || request[request.Length - 1] != (byte)(crc >> 8)
+                || !Devices.TryGetValue(request[0], out device))
+            {
+                return null;
+            }
+            int start = (request[2] << 8) | request[3];
+            int count = (request[4] << 8) | request[5];
+            List<byte> reply = new List<byte> { request[0], request[1] };
+            lock (device)
+            {
+                device.UpdateLive();
+                switch (request[1])
+                {
+                    case 1:
+                        reply.Add((byte)((count + 7) / 8));
+                        for (int i = 0; i < count; i += 8)
+                        {
+                            int bits = 0;
+                            for (int j = 0; j < 8 && i + j < count; j++)
+                            {
+                                bits |= device.Coils[(start + i + j) & 0xFFFF] ? 1 << j : 0;
+                            }
+                            reply.Add((byte)bits);
+                        }
+                        break;
+                    case 3:
+                        reply.Add((byte)(2 * count));
+                        for (int i = 0; i < count; i++)
+                        {
+                            ushort value = device.Registers[(start + i) & 0xFFFF];
+                            reply.Add((byte)(value >> 8));
+                            reply.Add((byte)value);
+                        }
+                        break;
+                    case 16:
+                        for (int i = 0; i < count; i++)
+                        {
+                            device.Registers[(start + i) & 0xFFFF] = (ushort)((request[7 + 2 * i] << 8) | request[8 + 2 * i]);
+                        }
+                        reply.AddRange(new byte[] { request[2], request[3], request[4], request[5] });
+                        break;
+                }
+            }
+            crc = Crc16(reply.ToArray(), reply.Count);
+            reply.Add((byte)crc);
+            reply.Add((byte)(crc >> 8));
+            return reply.ToArray();
+        }
+    }
+}
