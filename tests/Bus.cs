@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Com.DrasaRen.GiantOneSet.Common;
 using Xunit;
 
@@ -58,6 +60,38 @@ namespace GiantOneSet.Tests
             return p;
         }
 
+        /// <summary>Shows the page in a form, as the main window's tab does.</summary>
+        public static Form Host(Control page)
+        {
+            Form form = new Form();
+            form.ClientSize = new System.Drawing.Size(1400, 900);
+            form.AutoScroll = true;
+            form.Controls.Add(page);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>A private field of the page, such as one of its controls.</summary>
+        public static T Get<T>(object owner, string name)
+        {
+            Type type = owner.GetType();
+            FieldInfo field = null;
+            for (; field == null && type != null; type = type.BaseType)
+            {
+                field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            }
+            Assert.True(field != null, "no field " + name);
+            return (T)field.GetValue(owner);
+        }
+
+        /// <summary>Clicks the page's button of that name.</summary>
+        public static void Click(object owner, string button)
+        {
+            Get<Button>(owner, button).PerformClick();
+            Application.DoEvents();
+        }
+
         /// <summary>Waits until the condition holds, pumping the UI messages meanwhile.</summary>
         public static bool WaitFor(Func<bool> condition, int milliseconds = 5000)
         {
@@ -65,7 +99,7 @@ namespace GiantOneSet.Tests
             while (!condition())
             {
                 if (watch.ElapsedMilliseconds > milliseconds) return false;
-                System.Windows.Forms.Application.DoEvents();
+                Application.DoEvents();
                 Thread.Sleep(10);
             }
             return true;

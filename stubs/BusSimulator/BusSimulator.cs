@@ -30,6 +30,14 @@ namespace BusSimulator
                     LiveRegisters.Add(0x28);
                     Registers[0x2A] = 1;
                     break;
+                case 521:
+                    break;
+                case 522:
+                    break;
+                case 524:
+                    break;
+                case 622:
+                    break;
             }
         }
 
