@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -27,15 +26,24 @@ namespace GiantOneSet.Tests
             lock (gate)
             {
                 if (started) return;
-                string simEnd = Path.Combine(Path.GetTempPath(), "giantoneset-sim" + Path.GetFileName(Port));
-                Process socat = Process.Start(new ProcessStartInfo("socat",
-                    "pty,raw,echo=0,link=" + Port + " pty,raw,echo=0,link=" + simEnd) { UseShellExecute = false });
-                AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { socat.Kill(); } catch (Exception) { } };
-                for (int i = 0; i < 50 && !(File.Exists(Port) && File.Exists(simEnd)); i++) Thread.Sleep(100);
+                // stubs/test.sh runs the socat pty pair: Port and its other end, GIANT_SIM_END.
+                string simEnd = Environment.GetEnvironmentVariable("GIANT_SIM_END");
                 Thread simulator = new Thread(() => BusSimulator.Program.Main(new[] { simEnd }));
                 simulator.IsBackground = true;
                 simulator.Start();
-                Thread.Sleep(500);
+                // Ready once the simulated Giant520 answers.
+                for (int i = 0; i < 50; i++)
+                {
+                    using (System.IO.Ports.SerialPort port = new System.IO.Ports.SerialPort(Port))
+                    {
+                        port.Open();
+                        Modbus.Device.IModbusSerialMaster master = Modbus.Device.ModbusSerialMaster.CreateRtu(port);
+                        master.Transport.ReadTimeout = 200;
+                        master.Transport.Retries = 0;
+                        try { master.ReadHoldingRegisters(1, 0xEFF0, 1); break; }
+                        catch (TimeoutException) { }
+                    }
+                }
                 started = true;
             }
         }
@@ -90,6 +98,34 @@ namespace GiantOneSet.Tests
         {
             Get<Button>(owner, button).PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>Texts of the modal dialogs that Dismiss closed, each its title and labels.</summary>
+        public static readonly System.Collections.Generic.List<string> Dialogs = new System.Collections.Generic.List<string>();
+
+        private static System.Windows.Forms.Timer dismissTimer;
+
+        /// <summary>From now on, every modal dialog (message boxes too) is recorded and closed.</summary>
+        public static void DismissDialogs()
+        {
+            if (dismissTimer != null) return;
+            dismissTimer = new System.Windows.Forms.Timer();
+            dismissTimer.Interval = 20;
+            dismissTimer.Tick += (s, e) =>
+            {
+                foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                {
+                    if (!form.Modal) continue;
+                    string text = form.Text;
+                    foreach (Control control in form.Controls) text += "|" + control.Text;
+                    // Mono's message box draws its text itself and keeps it in a field.
+                    foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        if (field.FieldType == typeof(string)) text += "|" + field.GetValue(form);
+                    Dialogs.Add(text);
+                    form.Close();
+                }
+            };
+            dismissTimer.Start();
         }
 
         /// <summary>Waits until the condition holds, pumping the UI messages meanwhile.</summary>
