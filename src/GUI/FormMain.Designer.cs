@@ -22,6 +22,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI
         private System.Windows.Forms.TabPage tabPageGiant522;
         private System.Windows.Forms.TabPage tabPageGiant204;
         private System.Windows.Forms.TabPage tabPageGiant520; 
+        private System.Windows.Forms.TabPage tabPageGiant622;
         #endregion variable encalaration
 
         /// <summary>
@@ -53,6 +54,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI
             this.tabPageGiant521 = new System.Windows.Forms.TabPage();
             this.tabPageGiant522 = new System.Windows.Forms.TabPage();
             this.tabPageGiant204 = new System.Windows.Forms.TabPage();
+            this.tabPageGiant622 = new System.Windows.Forms.TabPage();
             this.toolStripMain = new System.Windows.Forms.ToolStrip();
             this.toolStripButtonSearchDevices = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonExit = new System.Windows.Forms.ToolStripButton();
@@ -93,6 +95,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI
             this.tabControlDevices.Controls.Add(this.tabPageGiant522);
             this.tabControlDevices.Controls.Add(this.tabPageGiant204);
             this.tabControlDevices.Controls.Add(this.tabPageGiant520);
+            this.tabControlDevices.Controls.Add(this.tabPageGiant622);
             this.tabControlDevices.Name = "tabControlDevices";
             this.tabControlDevices.SelectedIndex = 0;
             // 
@@ -119,6 +122,12 @@ namespace Com.DrasaRen.GiantOneSet.GUI
             resources.ApplyResources(this.tabPageGiant204, "tabPageGiant204");
             this.tabPageGiant204.Name = "tabPageGiant204";
             this.tabPageGiant204.UseVisualStyleBackColor = true;
+            // 
+            // tabPageGiant622
+            // 
+            resources.ApplyResources(this.tabPageGiant622, "tabPageGiant622");
+            this.tabPageGiant622.Name = "tabPageGiant622";
+            this.tabPageGiant622.UseVisualStyleBackColor = true;
             // 
             // toolStripMain
             // 

@@ -14,6 +14,7 @@ using Com.DrasaRen.GiantOneSet.GUI.Giant204;
 using Com.DrasaRen.GiantOneSet.GUI.Giant520;
 using Com.DrasaRen.GiantOneSet.GUI.Giant521;
 using Com.DrasaRen.GiantOneSet.GUI.Giant522;
+using Com.DrasaRen.GiantOneSet.GUI.Giant622;
 using Com.DrasaRen.GiantOneSet.GUI.DeviceInfo;
 using Com.DrasaRen.GiantOneSet.GUI;
 
@@ -268,6 +269,10 @@ namespace Com.DrasaRen.GiantOneSet.GUI
             UCGiant204 usercontrol204 = new UCGiant204();
             this.tabPageGiant204.Controls.Add(usercontrol204);
 
+            //Giant622
+            UCGiant622 usercontrol622 = new UCGiant622();
+            this.tabPageGiant622.Controls.Add(usercontrol622);
+
             // Create the node.
             TreeNode usart = new TreeNode();
             usart.Text = "USART";
@@ -507,7 +512,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI
 
                 if (deviceCommParams != null)
                 {
-                    // Only these three device names switch the tab. Other names, including unknown
+                    // Only these five device names switch the tab. Other names, including unknown
                     // ones, leave the current tab unchanged.
                     if (deviceCommParams.deviceName.Equals(Constant.CONST_DEVICE_GIANT522))
                     {
@@ -548,6 +553,34 @@ namespace Com.DrasaRen.GiantOneSet.GUI
                             if (control is UCGiant204)
                             {
                                 UCGiant204 usercontrol = (UCGiant204)control;
+                                usercontrol.DeviceCommParams = deviceCommParams;
+                            }
+                        }
+                    }
+
+                    if (deviceCommParams.deviceName.Equals(Constant.CONST_DEVICE_GIANT521))
+                    {
+                        this.tabControlDevices.SelectedTab = this.tabPageGiant521;
+
+                        foreach (Control control in this.tabPageGiant521.Controls)
+                        {
+                            if (control is UCGiant521)
+                            {
+                                UCGiant521 usercontrol = (UCGiant521)control;
+                                usercontrol.DeviceCommParams = deviceCommParams;
+                            }
+                        }
+                    }
+
+                    if (deviceCommParams.deviceName.Equals(Constant.CONST_DEVICE_GIANT622))
+                    {
+                        this.tabControlDevices.SelectedTab = this.tabPageGiant622;
+
+                        foreach (Control control in this.tabPageGiant622.Controls)
+                        {
+                            if (control is UCGiant622)
+                            {
+                                UCGiant622 usercontrol = (UCGiant622)control;
                                 usercontrol.DeviceCommParams = deviceCommParams;
                             }
                         }
