@@ -32,6 +32,15 @@ namespace Com.DrasaRen.GiantOneSet.Common
         [FieldOffset(2)]
         public ushort USHORT16_1;
 
+        /// <summary>
+        /// USHORT16_2 and USHORT16_3 lie past the 4 bytes that the other fields share.
+        /// </summary>
+        [FieldOffset(4)]
+        public ushort USHORT16_2;
+
+        [FieldOffset(6)]
+        public ushort USHORT16_3;
+
         [FieldOffset(0)]
         public byte UBYTE8_0;
 

@@ -33,6 +33,20 @@ namespace BusSimulator
                 case 521:
                     break;
                 case 522:
+                    for (int channel = 0; channel < 0x200; channel += 0x100)
+                    {
+                        LiveRegisters.Add(0x70 + channel);      // displayed, gross and net weight
+                        LiveRegisters.Add(0x72 + channel);
+                        LiveRegisters.Add(0x74 + channel);
+                        Registers[0x7D + channel] = 0x0201;     // status: data ready, stable
+                        Registers[0x26 + channel] = 1;          // COC
+                    }
+                    LiveRegisters.Add(0x1000);                  // both channels' weights in one block
+                    LiveRegisters.Add(0x1003);
+                    Registers[0x1002] = Registers[0x1005] = 0x0201;
+                    Preset(0x1200, 3, 3, 0, 0, 1);              // serial: address 3, 9600 baud, RTU, no parity, 8 data bits
+                    Registers[0xEF00] = 3;                      // address switch
+                    Preset(0xF000, 2024, 0x0511, 0x0E1E, 1069); // made 2024-5-17 14:30, serial number 1069
                     break;
                 case 524:
                     break;

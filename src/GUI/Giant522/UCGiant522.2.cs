@@ -244,10 +244,9 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
                                 }
                             }
                         }
-                        // Only item 0 is set back to white before the selected channel is marked
-                        // blue. With currWeighChnl at 0, item 0 ends up blue, and item 1 keeps
-                        // whatever colour it had before.
-                        listView.Items[0].BackColor
+                        // The other channel's item is set back to white and the selected one is
+                        // marked blue.
+                        listView.Items[1 - currWeighChnl].BackColor
                             = Color.White;
                         // currWeighChnl is cast to an index, so it must be 0 or 1, or Items[]
                         // throws.
@@ -284,6 +283,25 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
                         textBoxCurveMSVChnl1.Text = msv[1].ToString();
                         textBoxMSVMaxCnnl1.Text = msvMax[1].ToString();
                         textBoxMSVMinChnl1.Text = msvMin[1].ToString();
+
+                        // Settling time in ms, per channel: from leaving the stable state until
+                        // it is stable again. The status word is column 1 of the short layout and
+                        // column 6 of the full one.
+                        TextBox[] textBoxStableTime = { textBoxStableTimeChnl0, textBoxStableTimeChnl1 };
+                        for (int ch = 0; ch < 2; ch++)
+                        {
+                            currStableStatus[ch] = (ushort)(uMSV[ch, response.channel == 1 ? 1 : 6] & Giant522DataModel.CHNLSTATUS_WEIGH_STABLE);
+                            if ((prevStableStatus[ch] != 0) && (currStableStatus[ch] == 0))
+                            {
+                                dtStart[ch] = DateTime.Now;
+                            }
+                            if ((prevStableStatus[ch] == 0) && (currStableStatus[ch] != 0) && (dtStart[ch] != DateTime.MinValue))
+                            {
+                                dtEnd[ch] = DateTime.Now;
+                                textBoxStableTime[ch].Text = ((int)(dtEnd[ch] - dtStart[ch]).TotalMilliseconds).ToString();
+                            }
+                            prevStableStatus[ch] = currStableStatus[ch];
+                        }
                     }
                     break;
                 case ENUM_COMMAND_GIANT522.GET_DIAG:
@@ -295,11 +313,11 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
                     }
                     else
                     {
-                        // Only channel 0 has a diagnostic box, so the loop bound of 1 must match
+                        // Each channel has a diagnostic box, so the loop bound of 2 must match
                         // the length of this array.
-                        TextBox[] textBoxChnl0 = { textBoxChnl0ADTimeoutCnt };
+                        TextBox[] textBoxChnl0 = { textBoxChnl0ADTimeoutCnt, textBoxChnl1ADTimeoutCnt };
                         this.listView.BeginUpdate();
-                        for (int i = 0; i < 1 ; i++ )
+                        for (int i = 0; i < 2 ; i++ )
                         {
                             // The diagnostic count goes into list column 8, after the seven
                             // measurement columns.
@@ -307,7 +325,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
                                 .Text = response.data[i].INT32.ToString();
                             textBoxChnl0[i].Text = response.data[i].INT32.ToString();
                         }
-                        listView.Items[0].BackColor
+                        listView.Items[1 - currWeighChnl].BackColor
                             = Color.White;
                         listView.Items[(int)currWeighChnl].BackColor
                             = Color.LightBlue;
@@ -447,7 +465,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
                 case ENUM_COMMAND_GIANT522.GET_WEIGHT_GAIN:
                     if (response.errorCode != (int)Giant522ErrorCodeEnum.GIANT522ERRCODE_NOERROR)
                     {
-                        SetCurrentStatus(Res.ResourceManager.GetString("INFO_GET_WEIGHT_SENSIVITY_FAIL") + "\t" + response.errorText);
+                        SetCurrentStatus(Res.ResourceManager.GetString("INFO_GET_WEIGHT_GAIN_FAIL") + "\t" + response.errorText);
                     }
                     else
                     {
@@ -455,17 +473,17 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
                         // SelectedValue selects an item only when the combo's value list contains
                         // the device value. Otherwise nothing is selected.
                         comboBoxGAIN.SelectedValue = (int)sens;
-                        SetCurrentStatus(Res.ResourceManager.GetString("INFO_GET_WEIGHT_SENSIVITY_OK") + "\t" + response.errorText);
+                        SetCurrentStatus(Res.ResourceManager.GetString("INFO_GET_WEIGHT_GAIN_OK") + "\t" + response.errorText);
                     }
                     break;
                 case ENUM_COMMAND_GIANT522.SET_WEIGHT_GAIN:
                     if (response.errorCode != (int)Giant522ErrorCodeEnum.GIANT522ERRCODE_NOERROR)
                     {
-                        SetCurrentStatusAndShowMessage(Res.ResourceManager.GetString("INFO_SET_WEIGHT_SENSIVITY_FAIL") + "\t" + response.errorText);
+                        SetCurrentStatusAndShowMessage(Res.ResourceManager.GetString("INFO_SET_WEIGHT_GAIN_FAIL") + "\t" + response.errorText);
                     }
                     else
                     {
-                        SetCurrentStatusAndShowMessage(Res.ResourceManager.GetString("INFO_SET_WEIGHT_SENSIVITY_OK") + "\t" + response.errorText);
+                        SetCurrentStatusAndShowMessage(Res.ResourceManager.GetString("INFO_SET_WEIGHT_GAIN_OK") + "\t" + response.errorText);
                     }
                     // GetGAIN takes no channel argument, unlike the other re-reads here.
                     GetGAIN();

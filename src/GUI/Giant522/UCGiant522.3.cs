@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using Modbus.Device;
 using Com.DrasaRen.GiantOneSet.Common;
-using Com.DrasaRen.GiantOneSet.Algorithm;
-using Com.DrasaRen.GiantOneSet.GUI.MultiWay12486;
 using Com.DrasaRen.GiantOneSet.Properties;
 using ZedGraph;
 
@@ -53,7 +51,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             // No channel is assigned here, so the request keeps whatever default CommRequest gives
             // it.
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_OUTPUT_G;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_GAIN;
             this.commService.AddUserRequest(commRequest);
         }
 
@@ -79,7 +77,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
 
             // This write also has no channel set, matching GetGAIN.
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_OUTPUT_G;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_GAIN;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
         }
@@ -102,7 +100,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetLDW(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_SCALE_DISPLAY_MIN_AB;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_LDW;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }
@@ -156,7 +154,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.INT32 = value;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_SCALE_DISPLAY_MIN_AB;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_LDW;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -178,7 +176,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetLWT(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_SCALE_DISPLAY_MAX_AB;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_LWT;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }
@@ -228,7 +226,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.INT32 = value;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_SCALE_DISPLAY_MAX_AB;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_LWT;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -253,7 +251,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.INT32 = value;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_SCALE_DISPLAY_MIN_AB;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_LDW;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -280,7 +278,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.INT32 = value;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_SCALE_DISPLAY_MAX_AB;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_LWT;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -301,7 +299,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetNOV(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_SCALE_NUMBER_OF_VERIFICATION_DIVISION;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_NOV;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }
@@ -343,7 +341,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.INT32 = value;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_SCALE_NUMBER_OF_VERIFICATION_DIVISION;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_NOV;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -363,7 +361,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetFUS(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_SCALE_MINIMUM_VALUE;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_FUS;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }
@@ -404,7 +402,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.INT32 = value;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_SCALE_MINIMUM_VALUE;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_FUS;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -426,7 +424,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetUBS(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_NPSFRV;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_UBS;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }
@@ -457,7 +455,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.USHORT16_3 = 0;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_NPSFRV;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_UBS;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -479,7 +477,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetICR(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_IZRFRV;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_ICR;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }
@@ -510,7 +508,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.USHORT16_3 = 0;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_IZRFRV;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_ICR;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -544,7 +542,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetFMD(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_FMD;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_FMD;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }
@@ -563,7 +561,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.USHORT16_3 = 0;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_FMD;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_FMD;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -597,7 +595,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetFILTER1(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_FILTER1;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_FILTER1;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }
@@ -616,7 +614,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.USHORT16_3 = 0;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_FILTER1;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_FILTER1;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -650,7 +648,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetFILTER2(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_FILTER2;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_FILTER2;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }
@@ -669,7 +667,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.USHORT16_3 = 0;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_FILTER2;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_FILTER2;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -702,7 +700,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.USHORT16_3 = 0;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_TDD;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_TDD;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -736,7 +734,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetCOC(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_COC;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_COC;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }
@@ -755,7 +753,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.USHORT16_3 = 0;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_COC;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_COC;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -789,7 +787,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetDIV(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_SCALE_DIVISION;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_DIV;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }
@@ -808,7 +806,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.USHORT16_3 = 0;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_SCALE_DIVISION;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_DIV;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -842,7 +840,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetZSE(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_ZSE;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_ZSE;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }
@@ -861,7 +859,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.USHORT16_3 = 0;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_ZSE;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_ZSE;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -895,7 +893,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetZCR(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_ZCR;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_ZCR;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }
@@ -914,7 +912,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.USHORT16_3 = 0;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_ZCR;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_ZCR;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -931,7 +929,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             }
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_ZCR;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_ZCR;
             commRequest.channel = this.currWeighChnl;
             // Only USHORT16_0 is assigned here. The other slots are left as a new DataUnion holds
             // them rather than zeroed explicitly as in SetZCR.
@@ -971,7 +969,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetZTR(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_ZTR;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_ZTR;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }
@@ -990,7 +988,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.USHORT16_3 = 0;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_ZTR;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_ZTR;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -1024,7 +1022,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetZTS(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_ZTS;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_ZTS;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }
@@ -1043,7 +1041,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.USHORT16_3 = 0;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_ZTS;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_ZTS;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -1077,7 +1075,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetTAS(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_TAS;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_TAS;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }
@@ -1096,7 +1094,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             union.USHORT16_3 = 0;
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.WRITE_TAS;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_TAS;
             commRequest.channel = this.currWeighChnl;
             commRequest.data.Add(union);
             this.commService.AddUserRequest(commRequest);
@@ -1132,7 +1130,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetTAV(int chnl)
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (int)CommandCodeGiant.READ_TAV;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_TAV;
             commRequest.channel = chnl;
             this.commService.AddUserRequest(commRequest);
         }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 
 using Com.DrasaRen.GiantOneSet.Common;
-using Com.DrasaRen.GiantOneSet.Communication;
 
 using Com.DrasaRen.GiantOneSet.Properties;
 
@@ -14,7 +13,6 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
 {
     public partial class UCGiant522 : UserControl,ICommController
     {
-        private System.Windows.Forms.ComboBox comboBoxWeightChnl;
 
         private void SetTAV()
         {
@@ -46,7 +44,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             tavData.INT32 = tav;
 
             CommRequest request = new CommRequest();
-            request.command = (int)GiantMotionCommand522.CMD_SET_TAV;
+            request.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_TAV;
             request.channel = this.currWeighChnl;
             request.data.Add(tavData);
 
@@ -74,7 +72,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void SetWeightTAR(int tarCommand)
         {
             CommRequest request = new CommRequest();
-            request.command = (int)GiantMotionCommand522.CMD_SET_TAR;
+            request.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_UNTARTAR;
             request.channel = this.currWeighChnl;
 
             IList<DataUnion> data = request.data;
@@ -111,7 +109,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetVSR(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = (int)GiantMotionCommand522.CMD_GET_VSR;
+            request.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_VSR;
             request.channel = chnl;
 
             commService.AddUserRequest(request);
@@ -128,7 +126,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             du.USHORT16_0 = vsr;
 
             CommRequest request = new CommRequest();
-            request.command = (int)GiantMotionCommand522.CMD_SET_VSR;
+            request.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_VSR;
             request.channel = this.currWeighChnl;
             request.data.Add(du);
 
@@ -157,7 +155,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetVST(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = (int)GiantMotionCommand522.CMD_GET_VST;
+            request.command = (int)ENUM_COMMAND_GIANT522.GET_WEIGHT_VST;
             request.channel = chnl;
 
             commService.AddUserRequest(request);
@@ -173,7 +171,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             du.USHORT16_0 = vst;
 
             CommRequest request = new CommRequest();
-            request.command = (int)GiantMotionCommand522.CMD_SET_VST;
+            request.command = (int)ENUM_COMMAND_GIANT522.SET_WEIGHT_VST;
             request.channel = this.currWeighChnl;
             request.data.Add(du);
 
@@ -271,7 +269,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetDeviceInfo()
         {
             CommRequest request = new CommRequest();
-            request.command = (int)GiantMotionCommand522.CMD_GET_DEVICE_INFO;
+            request.command = (int)ENUM_COMMAND_GIANT522.GET_DEVICE_NAMEVERSION;
 
             commService.AddUserRequest(request);
         }
@@ -288,7 +286,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetModInfo()
         {
             CommRequest request = new CommRequest();
-            request.command = (int)GiantMotionCommand522.CMD_GET_MOD_INFO;
+            request.command = (int)ENUM_COMMAND_GIANT522.GET_MODINFO;
 
             commService.AddUserRequest(request);
         }
@@ -308,14 +306,14 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetUsart()
         {
             CommRequest request = new CommRequest();
-            request.command = (int)GiantMotionCommand522.CMD_GET_USART;
+            request.command = (int)ENUM_COMMAND_GIANT522.GET_USART;
 
             commService.AddUserRequest(request);
         }
         private void GetUsartAddressSwitch()
         {
             CommRequest request = new CommRequest();
-            request.command = (int)GiantMotionCommand522.CMD_GET_USART_ADD;
+            request.command = (int)ENUM_COMMAND_GIANT522.GET_USARTADDRESSSWITCH;
 
             // This uses the common queue, unlike most single reads here, which use AddUserRequest.
             commService.AddCommonRequest(request);
@@ -333,7 +331,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             // bits, stop bits, response delay, active output interval. If any text field fails to
             // parse, the method returns before queuing, so no partial request is sent.
             CommRequest request = new CommRequest();
-            request.command = (int)GiantMotionCommand522.CMD_SET_USART;
+            request.command = (int)ENUM_COMMAND_GIANT522.SET_USART;
 
             IList<DataUnion> data = request.data;
             ushort param16 = 0;
@@ -411,7 +409,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetMSV()
         {
             CommRequest request = new CommRequest();
-            request.command = (int)GiantMotionCommand522.CMD_GET_MSV;
+            request.command = (int)ENUM_COMMAND_GIANT522.GET_MEASVALUE;
 
             // Live MSV reads go on the common queue rather than the user queue.
             commService.AddCommonRequest(request);
@@ -460,7 +458,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             }
 
             CommRequest request = new CommRequest();
-            request.command = (int)GiantMotionCommand522.CMD_SET_MOD_INFO;
+            request.command = (int)ENUM_COMMAND_GIANT522.SET_MODINFO;
 
             IList<DataUnion> data = request.data;
             String strDate;

@@ -13,5 +13,10 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
 		/// EventHandler pattern.
 		/// </summary>
 		public delegate void MessageHandler(MessageEventArgs e);
+
+		/// <summary>
+		/// The service sets errorCode 0 on success and -1 on failure.
+		/// </summary>
+		enum Giant522ErrorCodeEnum { GIANT522ERRCODE_NOERROR = 0 }
 	}
 }

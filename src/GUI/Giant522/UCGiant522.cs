@@ -218,7 +218,9 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         {
             // Every open controller is stopped before a new start, so the serial port is free when
             // the worker opens it.
+            DeviceCommParams handedOver = deviceCommParams;
             CommPortManager.GetInstance().StopAllCommController();//先关闭本机所有硬件的接口，因为串口不能同时被打开使用
+            deviceCommParams = handedOver;
             // Without saved parameters the user is asked for them; cancelling the dialog aborts
             // the start and leaves the buttons unchanged.
             if (null == deviceCommParams)
