@@ -26,7 +26,12 @@ namespace BusSimulator
             switch (code)
             {
                 case 520:
-                    Preset(0x210, 0x4749, 0x3520, 0x0100, 0x0000);
+                    // Series, device code and versions as the page checks them; COC 1;
+                    // serial settings: address 1, 9600 bps (code 3), 8 data bits (code 1).
+                    Preset(0x210, 512, 520, 0x0100, 0x0100);
+                    Registers[0x26] = 1;
+                    Preset(0x200, 1, 3, 0, 0, 1, 0);
+                    Registers[0xEF00] = 1;
                     LiveRegisters.Add(0x28);
                     Registers[0x2A] = 1;
                     break;

@@ -7,7 +7,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Com.DrasaRen.GiantOneSet.Common;
-using Com.DrasaRen.GiantOneSet.GUI.Common;
 using Com.DrasaRen.GiantOneSet.Properties;
 using ZedGraph;
 using System.Collections;
@@ -56,7 +55,9 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
         private void buttonStartComm_Click(object sender, EventArgs e)
         {
             //stop all other open communication controllers before starting a new controller
+            DeviceCommParams handedOver = deviceCommParams;
             CommPortManager.GetInstance().StopAllCommController();
+            deviceCommParams = handedOver;
 
             Thread subthread;
             int languageIdx;
@@ -349,7 +350,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
 
             // Initially, a curve is added with no data points (list is empty)
             // Color is blue, and there will be no symbols
-            LineItem curve = pane.AddCurve("称重值", list, Color.Blue, SymbolType.Empty);
+            LineItem curve = pane.AddCurve("称重值", list, Color.Blue, SymbolType.None);
 
             // A 50 ms interval gives about 20 points per second on the curve.
             timerRealtime.Interval = 50;
@@ -437,7 +438,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
                 case (ENUM_COMMAND_GIANT520.GET_MEASVALUE):
                     if (rsp.errorCode != 0)
                     {
-                        string info = Resources.ResourceManager.GetString("GET_MEASVALUE_FAIL");
+                        string info = Resources.ResourceManager.GetString("INFO_GET_MEASVALUE_FAIL");
                         string info1 = info + "\t" + rsp.errorText;
                         SetCurrentStatus(info1);
                     }
@@ -493,7 +494,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
                         {
                             dtEnd = DateTime.Now;
                             TimeSpan ts = dtEnd - dtStart;
-                            textBoxStableTime.Text = ts.Milliseconds.ToString();
+                            textBoxStableTime.Text = ((int)ts.TotalMilliseconds).ToString();
                         }
                          
                         // The previous status must be saved after both checks, or neither
@@ -507,14 +508,14 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
                 case (ENUM_COMMAND_GIANT520.GET_WEIGHT_LDW):
                     if (rsp.errorCode != 0)
                     {
-                        SetCurrentStatus(ResourcesGiant520.ResourceManager.GetString("GET_WEIGHT_LDW_FAIL") + "\t" + rsp.errorText);
+                        SetCurrentStatus(ResourcesGiant520.ResourceManager.GetString("INFO_GET_WEIGHT_LDW_FAIL") + "\t" + rsp.errorText);
                     }
                     else
                     {
                         int idat = rsp.data[0].INT32;
 
                         this.textBoxLDW.Text = idat.ToString();
-                        SetCurrentStatus(ResourcesGiant520.ResourceManager.GetString("GET_WEIGHT_LDW_OK") + "\t" + rsp.errorText);
+                        SetCurrentStatus(ResourcesGiant520.ResourceManager.GetString("INFO_GET_WEIGHT_LDW_OK") + "\t" + rsp.errorText);
                     }
                     break;
 
@@ -818,7 +819,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
                 case (ENUM_COMMAND_GIANT520.SET_WEIGHT_DIV):
                     if (rsp.errorCode != 0)
                     {
-                        SetCurrentStatusAndShowMessage(ResourcesGiant520.ResourceManager.GetString("INFO_SET_WEIGHT_DIV_OK") + "\t" + rsp.errorText);
+                        SetCurrentStatusAndShowMessage(ResourcesGiant520.ResourceManager.GetString("INFO_SET_WEIGHT_DIV_FAIL") + "\t" + rsp.errorText);
                     }
                     else
                     {
@@ -868,7 +869,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
                 case (ENUM_COMMAND_GIANT520.SET_WEIGHT_ZCR):
                     if (rsp.errorCode != 0)
                     {
-                        SetCurrentStatusAndShowMessage(ResourcesGiant520.ResourceManager.GetString("INFO_SET_WEIGHT_ZCR_OK") + "\t" + rsp.errorText);
+                        SetCurrentStatusAndShowMessage(ResourcesGiant520.ResourceManager.GetString("INFO_SET_WEIGHT_ZCR_FAIL") + "\t" + rsp.errorText);
                     }
                     else
                     {
@@ -929,7 +930,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
                 case (ENUM_COMMAND_GIANT520.GET_WEIGHT_TAS):
                     if (rsp.errorCode != 0)
                     {
-                        SetCurrentStatus(ResourcesGiant520.ResourceManager.GetString("INFO_GET_WEIGHT_TAS_OK") + "\t" + rsp.errorText);
+                        SetCurrentStatus(ResourcesGiant520.ResourceManager.GetString("INFO_GET_WEIGHT_TAS_FAIL") + "\t" + rsp.errorText);
                     }
                     else
                     {
