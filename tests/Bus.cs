@@ -41,7 +41,7 @@ namespace GiantOneSet.Tests
                         master.Transport.ReadTimeout = 200;
                         master.Transport.Retries = 0;
                         try { master.ReadHoldingRegisters(1, 0xEFF0, 1); break; }
-                        catch (TimeoutException) { }
+                        catch (Exception) { }
                     }
                 }
                 started = true;
