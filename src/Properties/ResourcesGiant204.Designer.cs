@@ -921,6 +921,24 @@ namespace Com.DrasaRen.GiantOneSet.Properties {
         }
         
         /// <summary>
+        ///   查找类似 LDW设置失败 的本地化字符串。
+        /// </summary>
+        internal static string INFO_SET_WEIGHT_LDW_FAIL {
+            get {
+                return ResourceManager.GetString("INFO_SET_WEIGHT_LDW_FAIL", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 LDW设置成功 的本地化字符串。
+        /// </summary>
+        internal static string INFO_SET_WEIGHT_LDW_OK {
+            get {
+                return ResourceManager.GetString("INFO_SET_WEIGHT_LDW_OK", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   查找类似 LWT设置失败 的本地化字符串。
         /// </summary>
         internal static string INFO_SET_WEIGHT_LWT_FAIL {

@@ -35,6 +35,23 @@ namespace BusSimulator
                 case 522:
                     break;
                 case 524:
+                    for (int chnl = 0; chnl < 4; chnl++)
+                    {
+                        // Fast read block: MSV and status of each channel, 4 registers apart.
+                        LiveRegisters.Add(0x1000 + 4 * chnl);
+                        Registers[0x1003 + 4 * chnl] = 0x0201;  // data ready, stable
+                        // Full read block, 0x100 apart: shown value, status, gross, net, ...
+                        LiveRegisters.Add(0x100 * chnl);
+                        Registers[0x100 * chnl + 3] = 0x0201;
+                        LiveRegisters.Add(0x100 * chnl + 4);
+                        LiveRegisters.Add(0x100 * chnl + 6);
+                        Registers[0x100 * chnl + 0x4B] = 1;  // FUS: 1000
+                    }
+                    // RS485 and RS232: address 4, 9600, Modbus-RTU, no parity, 8 data bits, 1 stop bit.
+                    Preset(0x1200, 4, 3, 0, 0, 1, 0, 0, 0);
+                    Preset(0x1210, 4, 3, 0, 0, 1, 0, 0, 0);
+                    Registers[0xEF00] = 4;
+                    Preset(0xF000, 2024, 0x0612, 0x0A1E, 1068);
                     break;
                 case 622:
                     break;

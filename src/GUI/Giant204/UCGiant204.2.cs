@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Com.DrasaRen.GiantOneSet.Common;
-using Com.DrasaRen.GiantOneSet.GUI.LIB;
 using Com.DrasaRen.GiantOneSet.Properties;
 
 namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
@@ -850,10 +849,9 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             value = (UInt16)(int)comboBoxFUS.SelectedValue;
             DataUnion data = new DataUnion();
             data.USHORT16_0 = (UInt16)value;
-            // This request never sets channel, unlike every other write here. It therefore carries
-            // whatever default channel CommRequest has, not currWeighChnl.
             CommRequest request = new CommRequest();
             request.command = 282;
+            request.channel = currWeighChnl;
             request.data.Add(data);
             commService.AddUserRequest(request);
         }

@@ -5,9 +5,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using Com.DrasaRen.GiantOneSet.Common;
-using Com.DrasaRen.GiantOneSet.Comm;
-using Com.DrasaRen.GiantOneSet.Comm.Giantxxx;
-using Com.DrasaRen.GiantOneSet.Comm.Giant204;
 using System.Collections.Generic;
 
 namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
@@ -381,14 +378,19 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 				return;
 			}
 			
-			// Only indexes 0 and 1 are mapped here. Any other selection keeps the previous
-			// currWeighChnl before the refresh.
+			// Indexes 0 to 3 map directly to channels 0 to 3.
 			if(comboBoxWeightChnl.SelectedIndex==0){
 				currWeighChnl = 0;
 			}
 			
 			if(comboBoxWeightChnl.SelectedIndex==1){
 				currWeighChnl = 1;
+			}
+			if(comboBoxWeightChnl.SelectedIndex==2){
+				currWeighChnl = 2;
+			}
+			if(comboBoxWeightChnl.SelectedIndex==3){
+				currWeighChnl = 3;
 			}
 			
 			RefreshDeviceParams();
@@ -479,7 +481,6 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 		private void SetCALIBMOD()
 		{
 			ushort params_;
-			// The calibration mode is sent with no channel set on the request.
 			params_ = (ushort) (int)comboBoxCalibMod.SelectedValue;
 			DataUnion data;
 			data = new DataUnion();
@@ -487,6 +488,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 			
 			CommRequest req = new CommRequest();
 			req.command = 299;
+			req.channel = currWeighChnl;
 			req.data.Add(data);
 			commService.AddUserRequest(req) ;
 		}

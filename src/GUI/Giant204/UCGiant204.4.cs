@@ -1,10 +1,7 @@
 using Com.DrasaRen.GiantOneSet.Common;
 using System;
 using System.Windows.Forms;
-using Com.DrasaRen.GiantOneSet.Common.Utility;
-using Com.DrasaRen.GiantOneSet.Model;
 using System.Windows.Forms.VisualStyles;
-using Com.DrasaRen.GiantOneSet.ProtocolFactory;
 using Com.DrasaRen.GiantOneSet.GUI.Giant622;
 
 namespace Com.DrasaRen.GiantOneSet.GUI.Giant204

@@ -1,17 +1,682 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
+using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using Com.DrasaRen.GiantOneSet.Common;
-using Com.DrasaRen.GiantOneSet.Port;
-using Com.DrasaRen.GiantOneSet.DataAccessLayer;
+using Com.DrasaRen.GiantOneSet.Utils;
 using ZedGraph;
 using System.Drawing.Printing;
 
 namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 {
+    /// <summary>
+    /// The comm service sets errorCode 0 on success and -1 on failure.
+    /// </summary>
+    internal enum ENUM_COMMUNICATION_ERROR
+    {
+        NONE = 0
+    }
+
     public partial class UCGiant204 : UserControl, Com.DrasaRen.GiantOneSet.Common.ICommController
     {
+        private System.Windows.Forms.Label label1;
+        private TextBox textBoxCommParams;
+        private System.Windows.Forms.Label label2;
+        private TextBox textBoxCurrentStatus;
+        private Button buttonStartComm;
+        private Button buttonStopComm;
+        private Button buttonRefreshParam;
+        private Button buttonShowRealtimeCurve;
+        private Button buttonSystemStatus;
+        private CheckBox checkBoxFastRead;
+        private System.Windows.Forms.Label label3;
+        private TextBox textBoxCommStatistic;
+        private Button buttonResetComm;
+        private GroupBox groupBox3;
+        private ListViewNF listView;
+        private System.Windows.Forms.Label label4;
+        private ComboBox comboBoxWeightChnl;
+        private Button buttonGetChnlParams;
+        private GroupBox groupBox4;
+        private Button buttonGetLDW;
+        private TextBox textBoxLDW;
+        private Button buttonSetLDW;
+        private Button buttonLDWCalib;
+        private Button buttonGetLWT;
+        private TextBox textBoxLWT;
+        private Button buttonSetLWT;
+        private Button buttonLWTCalib;
+        private Button buttonGetCWT;
+        private TextBox textBoxCWT;
+        private Button buttonSetCWT;
+        private Button buttonGetCalibMod;
+        private ComboBox comboBoxCalibMod;
+        private Button buttonSetCalibMod;
+        private Button buttonGetSENDIGI;
+        private TextBox textBoxSENDIGI;
+        private Button buttonSetSENDIGI;
+        private Button buttonGetFUSDIGI;
+        private TextBox textBoxFUSDIGI;
+        private Button buttonSetFUSDIGI;
+        private GroupBox groupBox5;
+        private Button buttonGetSZA;
+        private TextBox textBoxSZA;
+        private Button buttonSetSZA;
+        private Button buttonCalibSZA;
+        private Button buttonGetSFA;
+        private TextBox textBoxSFA;
+        private Button buttonSetSFA;
+        private Button buttonCalibSFA;
+        private Button buttonGetRAT;
+        private TextBox textBoxRAT;
+        private Button buttonSetRAT;
+        private GroupBox groupBox10;
+        private System.Windows.Forms.Label label5;
+        private ComboBox comboBoxTDD;
+        private Button buttonSetTDD;
+        private Button buttonReset;
+        private GroupBox groupBox6;
+        private Button buttonGetFUS;
+        private ComboBox comboBoxFUS;
+        private Button buttonSetFUS;
+        private Button buttonGetDIV;
+        private ComboBox comboBoxDIV;
+        private Button buttonSetDIV;
+        private Button buttonGetDCM;
+        private ComboBox comboBoxDCM;
+        private Button buttonSetDCM;
+        private Button buttonGetADI;
+        private ComboBox comboBoxADI;
+        private Button buttonSetADI;
+        private GroupBox groupBox7;
+        private Button buttonGetFMD;
+        private ComboBox comboBoxFMD;
+        private Button buttonSetFMD;
+        private Button buttonGetFILTER1;
+        private ComboBox comboBoxFILTER1;
+        private Button buttonSetFILTER1;
+        private Button buttonGetFILTER2;
+        private ComboBox comboBoxFILTER2;
+        private Button buttonSetFILTER2;
+        private GroupBox groupBox9;
+        private Button buttonGetTAS;
+        private ComboBox comboBoxTAS;
+        private Button buttonSetTAS;
+        private Button buttonGetTAV;
+        private TextBox textBoxTAV;
+        private Button buttonSetTAV;
+        private Button buttonSetTAR;
+        private Button buttonSetUntar;
+        private GroupBox groupBox8;
+        private Button buttonGetZTR;
+        private ComboBox comboBoxZTR;
+        private Button buttonSetZTR;
+        private Button buttonGetZCR;
+        private ComboBox comboBoxZCR;
+        private Button buttonSetZCR;
+        private Button buttonGetZSE;
+        private ComboBox comboBoxZSE;
+        private Button buttonSetZSE;
+        private Button buttonGetVSR;
+        private ComboBox comboBoxVSR;
+        private Button buttonSetVSR;
+        private Button buttonZCL;
+        private GroupBox groupBox1;
+        private Button buttonGetDeviceInfo;
+        private TextBox textBoxDeviceInfo;
+        private Button buttonGetModInfo;
+        private TextBox textBoxDeviceManuDate;
+        private TextBox textBoxDeviceManuTime;
+        private TextBox textBoxDeviceSerNo;
+        private Button buttonFillModInfo;
+        private Button buttonSetModInfo;
+        private GroupBox groupBox2;
+        private System.Windows.Forms.Label label6;
+        private ComboBox comboBoxDevicePort;
+        private Button buttonGetUsart;
+        private Button buttonSetUsart;
+        private System.Windows.Forms.Label label7;
+        private TextBox textBoxUsartAddress;
+        private System.Windows.Forms.Label label8;
+        private TextBox textBoxUsartAddressSwitch;
+        private System.Windows.Forms.Label label9;
+        private ComboBox comboBoxUsartProtocol;
+        private System.Windows.Forms.Label label10;
+        private ComboBox comboBoxUsartBaudrate;
+        private System.Windows.Forms.Label label11;
+        private ComboBox comboBoxUsartDataBits;
+        private System.Windows.Forms.Label label12;
+        private ComboBox comboBoxUsartParity;
+        private System.Windows.Forms.Label label13;
+        private ComboBox comboBoxUsartStopBits;
+        private System.Windows.Forms.Label label14;
+        private TextBox textBoxUsartResponseDelay;
+        private System.Windows.Forms.Label label15;
+        private TextBox textBoxUsartActiveOutputInterval;
+        private GroupBox groupBoxSystemStatus;
+        private System.Windows.Forms.Label label16;
+        private TextBox textBoxChnl0ADTimeoutCnt;
+        private System.Windows.Forms.Label label17;
+        private TextBox textBoxSystemStatus0;
+        private System.Windows.Forms.Label label18;
+        private TextBox textBoxChnl1ADTimeoutCnt;
+        private System.Windows.Forms.Label label19;
+        private TextBox textBoxSystemStatus1;
+        private System.Windows.Forms.Label label20;
+        private TextBox textBoxChnl2ADTimeoutCnt;
+        private System.Windows.Forms.Label label21;
+        private TextBox textBoxSystemStatus2;
+        private System.Windows.Forms.Label label22;
+        private TextBox textBoxChnl3ADTimeoutCnt;
+        private System.Windows.Forms.Label label23;
+        private TextBox textBoxSystemStatus3;
+        private Button buttonGetSystemStatus;
+        private GroupBox groupBoxRealtimeCurve;
+        private System.Windows.Forms.Label label24;
+        private TextBox textBoxCurveMSVChnl0;
+        private System.Windows.Forms.Label label25;
+        private TextBox textBoxMSVMaxCnnl0;
+        private System.Windows.Forms.Label label26;
+        private TextBox textBoxMSVMinChnl0;
+        private Button buttonResetMSVMaxMinChnl0;
+        private ZedGraphControl zedGraphControlChnl0;
+        private System.Windows.Forms.Label label27;
+        private TextBox textBoxCurveMSVChnl1;
+        private System.Windows.Forms.Label label28;
+        private TextBox textBoxMSVMaxCnnl1;
+        private System.Windows.Forms.Label label29;
+        private TextBox textBoxMSVMinChnl1;
+        private Button buttonResetMSVMaxMinChnl1;
+        private ZedGraphControl zedGraphControlChnl1;
+        private Button buttonHideRealtimeCurve;
+        private System.Windows.Forms.Timer timerRealtime;
+        private IContainer components = null;
+
+        [DllImport("user32.dll", EntryPoint = "GetFocus", CharSet = CharSet.Auto)]
+        internal static extern IntPtr GetFocus();
+        private short currWeighChnl = 0;    // current weigh channel being processed
+        private uint commCount = 0; // count of successful comm
+        private uint commFailCount = 0; // count of fail comm
+        private DateTime dateTimePrev;  // time mark for calculating comm statistic
+        private uint commCountPrev = 0; // comm count mark for calculating comm statistic
+        private uint commCountDelta = 0;    // comm count delta value in current second
+        /// <summary>
+        /// Writing through the property also shows the parameters via setCommParams; assigning the
+        /// field directly skips that step.
+        /// </summary>
+        public DeviceCommParams deviceCommParams = null;
+        public DeviceCommParams DeviceCommParams
+        {
+            set
+            {
+                deviceCommParams = value;
+                setCommParams();    // accept parameters
+            }
+
+            get
+            {
+                return deviceCommParams;
+            }
+        }
+
+        int[] msv = new int[(int)Giant204DataModel.SENSOR_CHANNEL_NUM];   // array to hold realtime values
+        int[] msvMax = new int[(int)Giant204DataModel.SENSOR_CHANNEL_NUM];
+        int[] msvMin = new int[(int)Giant204DataModel.SENSOR_CHANNEL_NUM];
+        int tickStart = 0; // start time of TimerRealtimeHandler
+
+        CommSrviceGiant204 commService = null;
+        public UCGiant204()
+        {
+            InitializeComponent();
+            // The control registers with CommPortManager, so StopAllCommController can also stop
+            // this control.
+            CommPortManager.GetInstance().AddCloseableWindow(this);
+        }
+
+        private void buttonStartComm_Click(object sender, EventArgs e)
+        {
+            // Every open controller is stopped before a new start, so the serial port is free when
+            // the worker opens it. That also runs this page's Stop, which drops the settings, so
+            // settings handed over by the main window are kept across the call.
+            DeviceCommParams handedOver = deviceCommParams;
+            CommPortManager.GetInstance().StopAllCommController();//先关闭本机所有硬件的接口，因为串口不能同时被打开使用
+            deviceCommParams = handedOver;
+            // Without saved parameters the user is asked for them; cancelling the dialog aborts
+            // the start and leaves the buttons unchanged.
+            if (null == deviceCommParams)
+            {
+                FormDeviceCommParams form = new FormDeviceCommParams();
+                if (DialogResult.OK == form.ShowDialog())
+                {
+                    deviceCommParams = form.deviceCommParams;
+                    setCommParams();
+                }
+                else
+                {
+                    return;
+                }
+            }
+
+            try
+            {
+                commService = new CommSrviceGiant204(deviceCommParams);
+                commService.MessageSend += new CommSrviceGiant204.MessageEventHandler(_subthread_MessageSend);
+                commService.SetFastRead(checkBoxFastRead.Checked);
+                // Each start builds a fresh service and thread; the worker's UI culture follows
+                // the language setting so that texts it produces match the UI.
+                Thread workerThread = new Thread(new ThreadStart(commService.DoWork));
+                int languageIdx = global::Com.DrasaRen.GiantOneSet.Properties.Settings.Default.LANGUAGE_IDX;
+                if (0 == languageIdx)
+                {
+                    workerThread.CurrentUICulture = new CultureInfo("zh-CN");
+                }
+                else
+                {
+                    workerThread.CurrentUICulture = new CultureInfo("en-US");
+                }
+                workerThread.Name = "CommServiceGiant204";
+                workerThread.Start();
+                while (!workerThread.IsAlive) ;
+
+                // The live values and the diagnosis are read over and over; the parameters once.
+                GetMSV();
+                GetDIAG();
+                RefreshDeviceParams();
+
+                buttonStartComm.Enabled = false;
+                buttonStopComm.Enabled = true;
+                buttonRefreshParam.Enabled = true;
+                // The realtime timer is enabled only after a successful start; an exception above
+                // leaves it off and shows the full exception text.
+                timerRealtime.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The controls are disabled first and the reads are then queued; each group is enabled
+        /// again when its reply arrives, so the user cannot edit a value before it has been loaded.
+        /// </summary>
+        private void RefreshDeviceParams()
+        {
+            enableLDW(false);
+            enableLWT(false);
+            enableCWT(false);
+            enableCALIBMOD(false);
+            enableFUS(false);
+            enableFUSDIGI(false);
+            enableSENDIGI(false);
+            enableFMD(false);
+            enableFILTER1(false);
+            enableFILTER2(false);
+            enableTDD(false);
+            enableCOC(false);
+            enableDIV(false);
+            enableZSE(false);
+            enableZCR(false);
+            enableZTR(false);
+            enableTAS(false);
+            enableTAR(false);
+            enableVSR(false);
+            enableVST(false);
+
+            // All per-channel reads use currWeighChnl, so they reflect whichever channel is
+            // currently selected.
+            GetDCM(currWeighChnl);
+            GetVSR(currWeighChnl);
+            GetTAV(currWeighChnl);
+            GetTAS(currWeighChnl);
+            GetZTR(currWeighChnl);
+            GetZCR(currWeighChnl);
+            GetDIV(currWeighChnl);
+            GetZSE(currWeighChnl);
+            GetADI(currWeighChnl);
+            GetFILTER2(currWeighChnl);
+            GetFILTER1(currWeighChnl);
+            GetFMD(currWeighChnl);
+            GetFUS(currWeighChnl);
+            GetCALIBMOD(currWeighChnl);
+            GetSENDIGI(currWeighChnl);
+            GetFUSDIGI(currWeighChnl);
+            GetCWT(currWeighChnl);
+            GetLDW(currWeighChnl);
+            GetLWT(currWeighChnl);
+            GetSZA(currWeighChnl);
+            GetSFA(currWeighChnl);
+            GetRAT(currWeighChnl);
+
+            // The device-wide reads are queued after the per-channel reads.
+            GetModInfo();
+            GetDeviceInfo();
+
+            GetUsartAddressSwitch();
+            GetUsart();
+
+            GetSystemStatus();
+        }
+
+        #region 通信相关的UI操作
+
+        private void buttonStopComm_Click(object sender, EventArgs e)
+        {
+            Stop();//关闭通信线程
+        }
+        #endregion
+
+        private void UCGiant204_Load(object sender, EventArgs e)
+        {
+            #region 系统状态默认属性
+            checkBoxFastRead.Checked = true; // MSV资料实时读取默认为快速读取
+            #endregion
+
+            #region 设备信息栏
+            textBoxDeviceManuDate.Enabled = false;
+            textBoxDeviceManuTime.Enabled = false;
+            textBoxDeviceSerNo.Enabled = false;
+            buttonFillModInfo.Visible = false; //调试阶段才显示的按钮
+            buttonSetModInfo.Visible = false; //调试阶段才显示的按钮
+            #endregion
+
+            #region 加载通道实时数据列表
+            // listView 列标题及长度逐个添加
+            int languageIdx = global::Com.DrasaRen.GiantOneSet.Properties.Settings.Default.LANGUAGE_IDX;
+            if (0 == languageIdx)
+            {
+                listView.Columns.Add("通道", 50);
+                listView.Columns.Add("显示值", 75);
+                listView.Columns.Add("毛重", 75);
+                listView.Columns.Add("净重", 75);
+                listView.Columns.Add("皮重", 75);
+                listView.Columns.Add("AD值", 75);
+                listView.Columns.Add("mV值", 75);
+                listView.Columns.Add("稳定", 300);
+                listView.Columns.Add("诊断", 200);
+
+            }
+            else
+            {
+                listView.Columns.Add("Chnl", 50);
+                listView.Columns.Add("MSV(MSV_DISP)", 80);
+                listView.Columns.Add("Gross", 75);
+                listView.Columns.Add("Net", 75);
+                listView.Columns.Add("Tare Value", 75);
+                listView.Columns.Add("AD Raw", 75);
+                listView.Columns.Add("MilliVoltage", 75);
+                listView.Columns.Add("Status", 300);
+                listView.Columns.Add("Diagnosis", 200);
+            }
+
+            // The rows are indexed by channel number.
+            ListViewItem[] items = new ListViewItem[(int)Giant204DataModel.SENSOR_CHANNEL_NUM];
+            items[0] = new ListViewItem(new string[] { "Ch.0", "---", "---", "---", "---", "---", "---", "---", "---" });
+            items[1] = new ListViewItem(new string[] { "Ch.1", "---", "---", "---", "---", "---", "---", "---", "---" });
+            items[2] = new ListViewItem(new string[] { "Ch.2", "---", "---", "---", "---", "---", "---", "---", "---" });
+            items[3] = new ListViewItem(new string[] { "Ch.3", "---", "---", "---", "---", "---", "---", "---", "---" });
+            listView.Items.AddRange(items);
+            #endregion
+
+            #region 参数下拉列表框加载
+            comboBoxWeightChnl.DataSource = Giant204DataModel.weightCHNL;
+            comboBoxWeightChnl.DisplayMember = "Name";
+            comboBoxWeightChnl.ValueMember = "Value";
+            comboBoxCalibMod.DataSource = Giant204DataModel.weightCALIBMOD;
+            comboBoxCalibMod.DisplayMember = "Name";
+            comboBoxCalibMod.ValueMember = "Value";
+            comboBoxFUS.DataSource = Giant204DataModel.weightFUS;
+            comboBoxFUS.DisplayMember = "Name";
+            comboBoxFUS.ValueMember = "Value";
+            comboBoxFMD.DataSource = Giant204DataModel.weightFMD;
+            comboBoxFMD.DisplayMember = "Name";
+            comboBoxFMD.ValueMember = "Value";
+            comboBoxFILTER1.DataSource = Giant204DataModel.weightFILTER1;
+            comboBoxFILTER1.DisplayMember = "Name";
+            comboBoxFILTER1.ValueMember = "Value";
+            comboBoxFILTER2.DataSource = Giant204DataModel.weightFILTER2;
+            comboBoxFILTER2.DisplayMember = "Name";
+            comboBoxFILTER2.ValueMember = "Value";
+            comboBoxADI.DataSource = Giant204DataModel.weightADI;
+            comboBoxADI.DisplayMember = "Name";
+            comboBoxADI.ValueMember = "Value";
+            comboBoxDIV.DataSource = Giant204DataModel.weightDIV;
+            comboBoxDIV.DisplayMember = "Name";
+            comboBoxDIV.ValueMember = "Value";
+            comboBoxDCM.DataSource = Giant204DataModel.weightDCM;
+            comboBoxDCM.DisplayMember = "Name";
+            comboBoxDCM.ValueMember = "Value";
+            comboBoxZSE.DataSource = Giant204DataModel.weightZSE;
+            comboBoxZSE.DisplayMember = "Name";
+            comboBoxZSE.ValueMember = "Value";
+            comboBoxZCR.DataSource = Giant204DataModel.weightZCR;
+            comboBoxZCR.DisplayMember = "Name";
+            comboBoxZCR.ValueMember = "Value";
+            comboBoxZTR.DataSource = Giant204DataModel.weightZTR;
+            comboBoxZTR.DisplayMember = "Name";
+            comboBoxZTR.ValueMember = "Value";
+            comboBoxVSR.DataSource = Giant204DataModel.weightVSR;
+            comboBoxVSR.DisplayMember = "Name";
+            comboBoxVSR.ValueMember = "Value";
+            comboBoxTAS.DataSource = Giant204DataModel.weightTAS;
+            comboBoxTAS.DisplayMember = "Name";
+            comboBoxTAS.ValueMember = "Value";
+            comboBoxTDD.DataSource = Giant204DataModel.weightTDD;
+            comboBoxTDD.DisplayMember = "Name";
+            comboBoxTDD.ValueMember = "Value";
+
+            comboBoxDevicePort.DataSource = Giant204DataModel.devicePort;
+            comboBoxDevicePort.DisplayMember = "Name";
+            comboBoxDevicePort.ValueMember = "Value";
+            comboBoxUsartProtocol.DataSource = Giant204DataModel.commProtocol;
+            comboBoxUsartProtocol.DisplayMember = "Name";
+            comboBoxUsartProtocol.ValueMember = "Value";
+            comboBoxUsartBaudrate.DataSource = Giant204DataModel.commBaudrate;
+            comboBoxUsartBaudrate.DisplayMember = "Name";
+            comboBoxUsartBaudrate.ValueMember = "Value";
+            comboBoxUsartDataBits.DataSource = Giant204DataModel.commDatabits;
+            comboBoxUsartDataBits.DisplayMember = "Name";
+            comboBoxUsartDataBits.ValueMember = "Value";
+            // With SelectedIndex set to -1, nothing is selected in these three boxes until the
+            // device values have been read.
+            comboBoxUsartDataBits.SelectedIndex = -1;
+            comboBoxUsartParity.DataSource = Giant204DataModel.commParity;
+            comboBoxUsartParity.DisplayMember = "Name";
+            comboBoxUsartParity.ValueMember = "Value";
+            comboBoxUsartParity.SelectedIndex = -1;
+            comboBoxUsartStopBits.DataSource = Giant204DataModel.commStopbits;
+            comboBoxUsartStopBits.DisplayMember = "Name";
+            comboBoxUsartStopBits.ValueMember = "Value";
+            comboBoxUsartStopBits.SelectedIndex = -1;
+            #endregion
+
+            buttonStartComm.Enabled = true;
+            buttonStopComm.Enabled = false;
+            buttonRefreshParam.Enabled = false;
+            // 初始化曲线
+            InitZegGraph();
+            // 初始化运行状态面板
+            ControlMoveResize cmr1 = new ControlMoveResize(groupBoxSystemStatus, this);
+            ControlMoveResize cmr2 = new ControlMoveResize(groupBoxRealtimeCurve, this);
+
+            // This overrides the Enable done in InitZegGraph; the timer runs only while
+            // communication is active.
+            timerRealtime.Enabled = false;
+            groupBoxRealtimeCurve.Visible = false;
+            groupBoxSystemStatus.Visible = false;
+        }
+
+        /// <summary>
+        /// 实时曲线
+        /// </summary>
+        private void timerRealtime_Tick(object sender, EventArgs e)
+        {
+            LineItem lineChnl0 = null;
+            LineItem lineChnl1 = null;
+            IPointListEdit list0 = null;
+            IPointListEdit list1 = null;
+
+            // Channel 1 is only plotted after channel 0, so any of these early returns also skips
+            // channel 1 for this tick.
+            if (0 >= zedGraphControlChnl0.GraphPane.CurveList.Count)
+            {
+                return;
+            }
+
+            lineChnl0 = zedGraphControlChnl0.GraphPane.CurveList[0] as LineItem;
+            if (null == lineChnl0)
+            {
+                return;
+            }
+
+            list0 = lineChnl0.Points as IPointListEdit;
+            if (null == list0)
+            {
+                return;
+            }
+
+            // X is seconds since InitZegGraph stored tickStart.
+            double x = (Environment.TickCount - tickStart) / 1000.0;
+            // msv is read here on the UI thread, so this plots the last value stored.
+            double y = msv[0];
+
+            list0.Add(x, y);
+            Scale xScale = zedGraphControlChnl0.GraphPane.XAxis.Scale;
+            // Once a point falls within one major step of the right edge, the window slides so
+            // that it stays 10 s wide with one step of headroom.
+            if (x > (xScale.Max - xScale.MajorStep))
+            {
+                xScale.Max = x + xScale.MajorStep;
+                xScale.Min = xScale.Max - 10.0;
+            }
+            zedGraphControlChnl0.AxisChange();
+            zedGraphControlChnl0.Invalidate();
+
+            if (0 >= zedGraphControlChnl1.GraphPane.CurveList.Count)
+            {
+                return;
+            }
+            lineChnl1 = zedGraphControlChnl1.GraphPane.CurveList[0] as LineItem;
+            if (null == lineChnl1)
+            {
+                return;
+            }
+            list1 = lineChnl1.Points as IPointListEdit;
+            if (null == list1)
+            {
+                return;
+            }
+            list1.Add(x, msv[1]);
+            xScale = zedGraphControlChnl1.GraphPane.XAxis.Scale;
+            if (x > (xScale.Max - xScale.MajorStep))
+            {
+                xScale.Max = x + xScale.MajorStep;
+                xScale.Min = xScale.Max - 10.0;
+            }
+            zedGraphControlChnl1.AxisChange();
+            zedGraphControlChnl1.Invalidate();
+        }
+
+        /// <summary>
+        /// 初始化实时曲线
+        /// </summary>
+        private void InitZegGraph()
+        {
+            GraphPane pane;
+
+            // 通道0
+            pane = zedGraphControlChnl0.GraphPane;
+            pane.Title.Text = "实时曲线";
+            pane.XAxis.Title.Text = "时间(秒)";
+            pane.XAxis.MajorGrid.IsVisible = true;
+            pane.YAxis.Title.Text = "称重值";
+            pane.YAxis.MajorGrid.IsVisible = true;
+            // Each curve keeps at most 300 points; at the 50 ms timer interval that is about 15 s
+            // of history, a little more than the 10 s window shown.
+            RollingPointPairList list = new RollingPointPairList(300);
+            LineItem curve = pane.AddCurve("称重值", list, System.Drawing.Color.Blue, SymbolType.Triangle);
+            pane.XAxis.Scale.Min = 0;
+            pane.XAxis.Scale.Max = 10;
+            pane.XAxis.Scale.MinorStep = 1;
+            pane.XAxis.Scale.MajorStep = 1;
+            zedGraphControlChnl0.AxisChange();
+
+            // 通道1
+            pane = zedGraphControlChnl1.GraphPane;
+            pane.Title.Text = "实时曲线";
+            pane.XAxis.Title.Text = "时间(秒)";
+            pane.XAxis.MajorGrid.IsVisible = true;
+            pane.YAxis.Title.Text = "称重值";
+            pane.YAxis.MajorGrid.IsVisible = true;
+            list = new RollingPointPairList(300);
+            curve = pane.AddCurve("称重值", list, System.Drawing.Color.Blue, SymbolType.Triangle);
+            pane.XAxis.Scale.Min = 0;
+            pane.XAxis.Scale.Max = 10;
+            pane.XAxis.Scale.MinorStep = 1;
+            pane.XAxis.Scale.MajorStep = 1;
+            zedGraphControlChnl1.AxisChange();
+
+            // The timer is started here, but UCGiant204_Load disables it again after InitZegGraph
+            // returns, so plotting begins only when communication starts.
+            timerRealtime.Interval = 50;
+            timerRealtime.Enabled = true;
+            timerRealtime.Start();
+            // tickStart is the zero of the time axis; it is set here, once, when the charts are
+            // built.
+            tickStart = Environment.TickCount;
+        }
+
+        #region 通信信息处理
+        private void _subthread_MessageSend(object sender, MessageEventArgs e)
+        {
+            try
+            {
+                MessageHandler messageHandle = new MessageHandler(Message);
+                // Invoke marshals the worker thread's message onto the UI thread and blocks the
+                // worker until the handler returns.
+                this.Invoke(messageHandle, new object[] { e });
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        #endregion
+
+        // 显示当前状态及发生时间，并弹出提示
+        private void SetCurrentStatusAndShowMessage(String message)
+        {
+            // The status is stamped with local time, and the same stamped text is shown in a modal
+            // box.
+            textBoxCurrentStatus.Text = DateTime.Now + ": " + message;
+            MessageBox.Show(textBoxCurrentStatus.Text);
+        }
+
+        /// <summary>
+        /// 显示当前连接和传输的情况
+        /// </summary>
+        private void SetCurrentStatus(String message)
+        {
+            // The rate is recomputed at most once per second, so between updates the text shows
+            // the previous second's delta.
+            if ((DateTime.Now - dateTimePrev).TotalMilliseconds >= 1000)
+            {
+                commCountDelta = commCount - commCountPrev;
+                dateTimePrev = DateTime.Now;
+                commCountPrev = commCount;
+            }
+            // Shown as failures/replies--replies in the last measured second, for example
+            // "3/1200--18/s".
+            string commStatistic = commFailCount.ToString() + "/" + commCount.ToString() + "--" + commCountDelta.ToString() + "/s";
+            textBoxCommStatistic.Text = commStatistic;
+
+            textBoxCurrentStatus.Text = DateTime.Now + ": " + message;
+        }
+
         /// <summary>
         /// Handles one device reply, updates the matching controls and re-reads settings after each
         /// write. The reply's command code picks the case, and the error code decides between the
@@ -176,14 +841,14 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
                                 listView.Items[i].SubItems[3].Text = values[i, 3].ToString();
                                 listView.Items[i].SubItems[4].Text = values[i, 4].ToString();
                                 listView.Items[i].SubItems[5].Text = values[i, 5].ToString();
-                                // Sub-item 6 shows the raw number from column 6, and sub-item 7
-                                // shows the same word decoded into flag texts.
+                                // Sub-item 6 shows the mV value from column 6, and sub-item 7
+                                // shows the status word of column 1 decoded into flag texts.
                                 listView.Items[i].SubItems[6].Text = values[i, 6].ToString();
 
                                 {
                                     String status = "";
-                                    // In this layout the status word is column 6, not column 1.
-                                    ushort statusValue = (ushort)values[i, 6];
+                                    // In this layout too the status word is column 1.
+                                    ushort statusValue = (ushort)values[i, 1];
                                     if ((statusValue & Giant204DataModel.CHNLSTATUS_WEIGH_DATAREADY) != 0)
                                     {
                                         status += Properties.ResourcesGiant204.CHNLSTATUS_WEIGH_DATAREADY_OK;
@@ -260,6 +925,31 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
                         listView.EndUpdate(); 
 
                         String str = Properties.Resources.INFO_GET_MEASVALUE_OK;
+
+                        // The maximum and minimum only move outward; the reset buttons restart them.
+                        if (msv[0] > msvMax[0])
+                        {
+                            msvMax[0] = msv[0];
+                        }
+                        if (msv[0] < msvMin[0])
+                        {
+                            msvMin[0] = msv[0];
+                        }
+                        textBoxCurveMSVChnl0.Text = msv[0].ToString();
+                        textBoxMSVMaxCnnl0.Text = msvMax[0].ToString();
+                        textBoxMSVMinChnl0.Text = msvMin[0].ToString();
+
+                        if (msv[1] > msvMax[1])
+                        {
+                            msvMax[1] = msv[1];
+                        }
+                        if (msv[1] < msvMin[1])
+                        {
+                            msvMin[1] = msv[1];
+                        }
+                        textBoxCurveMSVChnl1.Text = msv[1].ToString();
+                        textBoxMSVMaxCnnl1.Text = msvMax[1].ToString();
+                        textBoxMSVMinChnl1.Text = msvMin[1].ToString();
                     }
                     break;
 
