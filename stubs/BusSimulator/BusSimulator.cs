@@ -37,6 +37,26 @@ namespace BusSimulator
                 case 524:
                     break;
                 case 622:
+                    // Both channels (0x100 apart): display, gross and net values live, status
+                    // word 0x0201 = stable and data ready; COC and LIN within their lists.
+                    for (int ch = 0; ch < 0x200; ch += 0x100)
+                    {
+                        LiveRegisters.AddRange(new[] { ch + 0x70, ch + 0x72, ch + 0x74 });
+                        Registers[ch + 0x7D] = 0x0201;
+                        Registers[ch + 0x26] = 1;
+                        Registers[ch + 0x6F] = 8;
+                    }
+                    // Serial settings: address 5, 9600 (code 3), RTU, no parity, 8 data bits (code 1),
+                    // 1 stop bit; the address switch and the module's production info.
+                    Preset(0x1200, 5, 3, 0, 0, 1, 0, 0, 0);
+                    Registers[0xEF00] = 5;
+                    Preset(0xF000, 2024, 0x0601, 0x0930, 1068);
+                    // Digital outputs: DQ1 on channel 1, gross, ">=" (0x1101); set-point and
+                    // hysteresis of DQ0; coils DQ0 and DQ2 on.
+                    Registers[0x10A1] = 0x1101;
+                    Registers[0x10C1] = 1000;
+                    Registers[0x10E1] = 10;
+                    Coils[0] = Coils[2] = true;
                     break;
             }
         }

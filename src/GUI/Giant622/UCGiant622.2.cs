@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Com.DrasaRen.GiantOneSet.Comm;
 using Com.DrasaRen.GiantOneSet.Common;
 using System.IO.Ports;
 using ZedGraph;
@@ -46,7 +45,6 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             buttonSetModInfo.Visible = false;
             #endregion
             #region 界面控件根据需要是否需要支持线性化信息的初始化代码
-            buttonShowLI.Visible = false;
             #endregion
             #region 界面控件初始化代码
             // The weighing combos bind straight to the shared lists without copies; each list is
@@ -261,12 +259,10 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             #endregion 
 
             // Plotting is switched off again here after InitZegGraph enabled it, and the curve and
-            // linearization panels and their buttons are hidden.
+            // linearization panels are hidden until their buttons show them.
             this.timerRealtime.Enabled = false;
             this.groupBoxRealtimeCurve.Visible = false;
             this.groupBoxLI.Visible = false;
-            this.buttonShowRealtimeCurve.Visible = false;
-            this.buttonShowLI.Visible = false;
         }
         /// <summary>
         /// 定时显示常规称重曲线

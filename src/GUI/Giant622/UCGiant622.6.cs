@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using Com.DrasaRen.GiantOneSet.Properties;
 using Com.DrasaRen.GiantOneSet.Common;
-using Com.DrasaRen.GiantOneSet.GUI.Giant;
 
 namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
 {

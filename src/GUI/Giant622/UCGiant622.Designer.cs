@@ -823,6 +823,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             this.buttonGetFILTER1.TabIndex = 60;
             this.buttonGetFILTER1.Text = "一级数字滤波";
             this.buttonGetFILTER1.UseVisualStyleBackColor = true;
+            this.buttonGetFILTER1.Click += new System.EventHandler(this.buttonGetFILTER1_Click);
             // 
             // comboBoxFILTER1
             // 
@@ -1509,7 +1510,6 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             // 
             // buttonShowLI
             // 
-            this.buttonShowLI.Enabled = false;
             this.buttonShowLI.Location = new System.Drawing.Point(647, 71);
             this.buttonShowLI.Margin = new System.Windows.Forms.Padding(2);
             this.buttonShowLI.Name = "buttonShowLI";

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Com.DrasaRen.GiantOneSet.Common;
 using Com.DrasaRen.GiantOneSet.Utils;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
 {
@@ -89,7 +90,9 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         {
             // Stops every registered comm controller first, including this one, because all of
             // them share serial ports and only one should talk to a device at a time.
+            DeviceCommParams handedOver = deviceCommParams;
             CommPortManager.GetInstance().StopAllCommController();
+            deviceCommParams = handedOver;
 
             if (null == deviceCommParams)
             {
