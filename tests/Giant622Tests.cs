@@ -239,11 +239,12 @@ namespace GiantOneSet.Tests
         public void LinearisationPanelReadsAndWritesPoints()
         {
             Start();
+            Bus.Get<ComboBox>(page, "comboBoxWeightChnl").SelectedIndex = 1; // channel 1, 0x100 above 0
             Bus.Click(page, "buttonShowLI");
             Assert.True(Bus.Get<GroupBox>(page, "groupBoxLI").Visible);
             Choose("comboBoxLIE", 1); Bus.Click(page, "buttonSetLIE");
             Choose("comboBoxLIN", 6); Bus.Click(page, "buttonSetLIN");
-            Wait(() => reg[0x6E] == 1 && reg[0x6F] == 6 && Shows("comboBoxLIN", 6));
+            Wait(() => reg[0x16E] == 1 && reg[0x16F] == 6 && Shows("comboBoxLIN", 6));
             Assert.False(Enabled("buttonSetLIV6"));
 
             Type("textBoxLIVE5", "2000"); Type("textBoxLIVA5", "1990");
@@ -252,16 +253,16 @@ namespace GiantOneSet.Tests
             Type("textBoxLIVE4", "1500");
             Bus.Click(page, "buttonSetLIV4");
             Wait(() => Dialogs("设置多点标定值成功") == 2);
-            Assert.Equal(new[] { 2000, 1990, 1500 }, new[] { Reg32(0x84), Reg32(0x86), Reg32(0x80) });
-            Assert.InRange(Reg32(0x82), 500, 1500); // filled from the live value
+            Assert.Equal(new[] { 2000, 1990, 1500 }, new[] { Reg32(0x184), Reg32(0x186), Reg32(0x180) });
+            Assert.InRange(Reg32(0x182), 500, 1500); // filled from the live value
 
-            reg[0x8D] = 3000;
+            reg[0x18D] = 3000;
             Bus.Click(page, "buttonGetLIV");
             Wait(() => Text("textBoxLIVE7") == "3000");
             Bus.Click(page, "buttonHideLI");
             Assert.False(Bus.Get<GroupBox>(page, "groupBoxLI").Visible);
-            reg[0x6E] = 0;
-            reg[0x6F] = 8;
+            reg[0x16E] = 0;
+            reg[0x16F] = 8;
         }
 
         [Fact]
