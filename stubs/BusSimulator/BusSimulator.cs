@@ -26,15 +26,51 @@ namespace BusSimulator
             switch (code)
             {
                 case 520:
-                    Preset(0x210, 0x4749, 0x3520, 0x0100, 0x0000);
+                    // Series, device code and versions as the page checks them; COC 1;
+                    // serial settings: address 1, 9600 bps (code 3), 8 data bits (code 1).
+                    Preset(0x210, 512, 520, 0x0100, 0x0100);
+                    Registers[0x26] = 1;
+                    Preset(0x200, 1, 3, 0, 0, 1, 0);
+                    Registers[0xEF00] = 1;
                     LiveRegisters.Add(0x28);
                     Registers[0x2A] = 1;
                     break;
                 case 521:
                     break;
                 case 522:
+                    for (int channel = 0; channel < 0x200; channel += 0x100)
+                    {
+                        LiveRegisters.Add(0x70 + channel);      // displayed, gross and net weight
+                        LiveRegisters.Add(0x72 + channel);
+                        LiveRegisters.Add(0x74 + channel);
+                        Registers[0x7D + channel] = 0x0201;     // status: data ready, stable
+                        Registers[0x26 + channel] = 1;          // COC
+                    }
+                    LiveRegisters.Add(0x1000);                  // both channels' weights in one block
+                    LiveRegisters.Add(0x1003);
+                    Registers[0x1002] = Registers[0x1005] = 0x0201;
+                    Preset(0x1200, 3, 3, 0, 0, 1);              // serial: address 3, 9600 baud, RTU, no parity, 8 data bits
+                    Registers[0xEF00] = 3;                      // address switch
+                    Preset(0xF000, 2024, 0x0511, 0x0E1E, 1069); // made 2024-5-17 14:30, serial number 1069
                     break;
                 case 524:
+                    for (int chnl = 0; chnl < 4; chnl++)
+                    {
+                        // Fast read block: MSV and status of each channel, 4 registers apart.
+                        LiveRegisters.Add(0x1000 + 4 * chnl);
+                        Registers[0x1003 + 4 * chnl] = 0x0201;  // data ready, stable
+                        // Full read block, 0x100 apart: shown value, status, gross, net, ...
+                        LiveRegisters.Add(0x100 * chnl);
+                        Registers[0x100 * chnl + 3] = 0x0201;
+                        LiveRegisters.Add(0x100 * chnl + 4);
+                        LiveRegisters.Add(0x100 * chnl + 6);
+                        Registers[0x100 * chnl + 0x4B] = 1;  // FUS: 1000
+                    }
+                    // RS485 and RS232: address 4, 9600, Modbus-RTU, no parity, 8 data bits, 1 stop bit.
+                    Preset(0x1200, 4, 3, 0, 0, 1, 0, 0, 0);
+                    Preset(0x1210, 4, 3, 0, 0, 1, 0, 0, 0);
+                    Registers[0xEF00] = 4;
+                    Preset(0xF000, 2024, 0x0612, 0x0A1E, 1068);
                     break;
                 case 622:
                     // Both channels (0x100 apart): display, gross and net values live, status
