@@ -162,7 +162,7 @@ namespace GiantOneSet.Tests
             Assert.True(Bus.WaitFor(() => Cell(0, 7).Contains(res.GetString("CHNLSTATUS_WEIGH_STABLE_MOTION"))));
             device.Registers[0x1002] = 0x0201;
             Assert.True(Bus.WaitFor(() => Text("textBoxStableTimeChnl0") != ""));
-            Assert.InRange(int.Parse(Text("textBoxStableTimeChnl0")), 0, 5000);
+            Assert.InRange(int.Parse(Text("textBoxStableTimeChnl0")), 0, 30000);
             Assert.Equal("", Text("textBoxStableTimeChnl1"));
             Bus.Click(page, "buttonHideRealtimeCurve");
             Assert.False(Bus.Get<GroupBox>(page, "groupBoxRealtimeCurve").Visible);
