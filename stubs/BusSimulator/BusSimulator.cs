@@ -31,6 +31,14 @@ namespace BusSimulator
                     Registers[0x2A] = 1;
                     break;
                 case 521:
+                    // Fast read: MSV at 0x1000, status 0x1002; full read: display, gross, net at
+                    // 0x70.., status in the low word at 0x7D. Status: data ready | stable.
+                    LiveRegisters.AddRange(new[] { 0x1000, 0x70, 0x72, 0x74 });
+                    Registers[0x1002] = 0x0201;
+                    Registers[0x7D] = 0x0201;
+                    Registers[0x26] = 1;                   // COC
+                    Preset(0x1200, 2, 3, 0, 0, 1, 0, 0, 0); // address 2, 9600, RTU, none, 8 bits, 1 stop
+                    Preset(0xF000, 2024, 0x060C, 0x0E2E, 1068); // made 2024-6-12 14:46, serial 1068
                     break;
                 case 522:
                     break;

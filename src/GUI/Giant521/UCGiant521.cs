@@ -224,7 +224,9 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant521
         private void buttonStartComm_Click(object sender, EventArgs e)
         {
             //close both giant521 and free communication
+            DeviceCommParams handedOver = deviceCommParams;
             CommPortManager.GetInstance().StopAllCommController();
+            deviceCommParams = handedOver;
             //start communication with giant521
             if (deviceCommParams == null)
             {
@@ -958,6 +960,19 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant521
                         textBoxCurveMSVChnl0.Text = msv[0].ToString();
                         textBoxMSVMaxCnnl0.Text = msvMax[0].ToString();
                         textBoxMSVMinChnl0.Text = msvMin[0].ToString();
+
+                        // Settling time: from stable to in motion starts it, back to stable ends it (once it has started).
+                        currStableStatus[0] = (ushort)((commResponse.channel == 1 ? value[0, 1] : value[0, 6]) & Giant521DataModel.CHNLSTATUS_WEIGH_STABLE);
+                        if (prevStableStatus[0] != 0 && currStableStatus[0] == 0)
+                        {
+                            dtStart[0] = DateTime.Now;
+                        }
+                        if (prevStableStatus[0] == 0 && currStableStatus[0] != 0 && dtStart[0] != DateTime.MinValue)
+                        {
+                            dtEnd[0] = DateTime.Now;
+                            textBoxStableTimeChnl0.Text = ((int)(dtEnd[0] - dtStart[0]).TotalMilliseconds).ToString();
+                        }
+                        prevStableStatus[0] = currStableStatus[0];
                     }
                     break;
                 case ENUM_COMMAND_GIANT521.GET_DIAG:
@@ -1120,7 +1135,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant521
                 case ENUM_COMMAND_GIANT521.GET_WEIGHT_GAIN:
                     if (commResponse.errorCode != 0)
                     {
-                        SetCurrentStatus(ResourcesGiant521.ResourceManager.GetString("INFO_GET_WEIGHT_SENSIVITY_FAIL") + "\t" +
+                        SetCurrentStatus(ResourcesGiant521.ResourceManager.GetString("INFO_GET_WEIGHT_GAIN_FAIL") + "\t" +
                                          commResponse.errorText);
                     }
                     else
@@ -1129,18 +1144,18 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant521
                         // The cast to int matches the combo's int values. A value not in the list
                         // leaves the selection unchanged or cleared, per WinForms binding.
                         comboBoxGAIN.SelectedValue = (int)propValue;
-                        SetCurrentStatus(ResourcesGiant521.ResourceManager.GetString("INFO_GET_WEIGHT_SENSIVITY_OK") + "\t" + commResponse.errorText);
+                        SetCurrentStatus(ResourcesGiant521.ResourceManager.GetString("INFO_GET_WEIGHT_GAIN_OK") + "\t" + commResponse.errorText);
                     }
                     break;
                 case ENUM_COMMAND_GIANT521.SET_WEIGHT_GAIN:
                     if (commResponse.errorCode != 0)
                     {
-                        SetCurrentStatusAndShowMessage(ResourcesGiant521.ResourceManager.GetString("INFO_SET_WEIGHT_SENSIVITY_FAIL") + "\t" +
+                        SetCurrentStatusAndShowMessage(ResourcesGiant521.ResourceManager.GetString("INFO_SET_WEIGHT_GAIN_FAIL") + "\t" +
                                                        commResponse.errorText);
                     }
                     else
                     {
-                        SetCurrentStatusAndShowMessage(ResourcesGiant521.ResourceManager.GetString("INFO_SET_WEIGHT_SENSIVITY_OK") + "\t" +
+                        SetCurrentStatusAndShowMessage(ResourcesGiant521.ResourceManager.GetString("INFO_SET_WEIGHT_GAIN_OK") + "\t" +
                                                        commResponse.errorText);
                     }
                     // GAIN is read without a channel, unlike the other parameters.
@@ -3004,7 +3019,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant521
         private void GetMSV()
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = (ushort)ENUM_COMMAND_GIANT521.GET_MSV;
+            commRequest.command = (ushort)ENUM_COMMAND_GIANT521.GET_MEASVALUE;
             commService.AddCommonRequest(commRequest);
         }
 
