@@ -961,7 +961,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant521
                         textBoxMSVMaxCnnl0.Text = msvMax[0].ToString();
                         textBoxMSVMinChnl0.Text = msvMin[0].ToString();
 
-                        // Settling time: from stable to in motion starts it, back to stable ends it (once it has started).
+                        // Settling time: stable to moving starts it, moving back to stable shows it.
                         currStableStatus[0] = (ushort)((commResponse.channel == 1 ? value[0, 1] : value[0, 6]) & Giant521DataModel.CHNLSTATUS_WEIGH_STABLE);
                         if (prevStableStatus[0] != 0 && currStableStatus[0] == 0)
                         {
