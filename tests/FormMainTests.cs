@@ -31,7 +31,9 @@ namespace GiantOneSet.Tests
                 {
                     if (!form.Modal || !form.Visible || answered.Contains(form) || steps.Count == 0) continue;
                     answered.Add(form);
-                    steps.Dequeue()(form);
+                    // Run outside the tick, so the timer answers a dialog the step opens.
+                    Action<Form> step = steps.Dequeue();
+                    form.BeginInvoke((MethodInvoker)(() => step(form)));
                 }
             };
             timer.Start();
@@ -78,6 +80,152 @@ namespace GiantOneSet.Tests
         private static void Type(Form form, string box, string text)
         {
             Bus.Get<TextBox>(form, box).Text = text;
+        }
+
+        private static FormMain Start()
+        {
+            Bus.Start();
+            FormMain form = new FormMain();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static void Tool(FormMain form, string button)
+        {
+            Bus.Get<ToolStripButton>(form, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static TreeNode PortNode(FormMain form)
+        {
+            foreach (TreeNode node in Bus.Get<TreeView>(form, "treeViewDevices").Nodes[0].Nodes)
+                if (node.Text == Bus.Port) return node;
+            return null;
+        }
+
+        /// <summary>Searches the simulated port at addresses 1 to 6 (6 has no device).</summary>
+        private void Search(FormMain form)
+        {
+            Answer(f => Bus.Click(f, "buttonOK"), f =>
+            {
+                Check(f, "checkedListBoxPort", PortIndex());
+                Type(f, "textBoxModbusAddressTo", "6");
+                Bus.Click(f, "buttonOK");
+            });
+            Tool(form, "toolStripButtonSearchDevices");
+        }
+
+        [Fact]
+        public void StartListsThePortsAndShowsEachPageOnItsTab()
+        {
+            using (FormMain form = Start())
+            {
+                Assert.NotNull(PortNode(form));
+                List<string> pages = new List<string>();
+                foreach (TabPage tab in Bus.Get<TabControl>(form, "tabControlDevices").TabPages)
+                    pages.Add(tab.Text + ":" + tab.Controls[0].GetType().Name);
+                Assert.Equal(new[] { "Giant521:UCGiant521", "Giant522:UCGiant522", "Giant204:UCGiant204", "Giant520:UCGiant520", "Giant622:UCGiant622" }, pages);
+            }
+        }
+
+        [Fact]
+        public void SearchListsEachDeviceUnderItsPortAndDoubleClickOpensItsTab()
+        {
+            using (FormMain form = Start())
+            {
+                Search(form);
+                TreeNodeCollection devices = PortNode(form).Nodes;
+                Assert.Equal(5, devices.Count);
+                TabControl tabs = Bus.Get<TabControl>(form, "tabControlDevices");
+                string[] names = { "Giant520", "Giant521", "Giant522", "Giant204", "Giant622" };
+                for (int i = 0; i < 5; i++)
+                {
+                    DeviceCommParams found = (DeviceCommParams)devices[i].Tag;
+                    Assert.StartsWith(names[i] + "--", devices[i].Text);
+                    Assert.Equal(i + 1, found.modbusAddress);
+                    Assert.Equal(Bus.Port, found.commPort);
+                    Assert.Equal(9600, found.commBaudrate);
+
+                    TreeView tree = Bus.Get<TreeView>(form, "treeViewDevices");
+                    tree.SelectedNode = devices[i];
+                    typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+                    Assert.Equal(names[i], tabs.SelectedTab.Text);
+
+                    // Start on the page connects with the handed-over settings: no settings dialog.
+                    Control page = tabs.SelectedTab.Controls[0];
+                    Answer(f => f.Close());
+                    Bus.Click(page, "buttonStartComm");
+                    Assert.True(Bus.WaitFor(() => ((ICommController)page).IsRunning()), names[i]);
+                    Assert.Single(steps);
+                    steps.Clear();
+                    Bus.Click(page, "buttonStopComm");
+                }
+            }
+        }
+
+        [Fact]
+        public void ACancelledStopOrSearchOrExitChangesNothing()
+        {
+            using (FormMain form = Start())
+            {
+                Answer(f => Bus.Click(f, "buttonCancel"));
+                Tool(form, "toolStripButtonSearchDevices");
+                Assert.Single(answered);
+                Answer(f => Bus.Click(f, "buttonOK"), f => Bus.Click(f, "buttonCancel"));
+                Tool(form, "toolStripButtonSearchDevices");
+                Assert.Equal(3, answered.Count);
+                Assert.Empty(PortNode(form).Nodes);
+                Answer(f => Bus.Click(f, "buttonCancel"));
+                Tool(form, "toolStripButtonExit");
+                Assert.Equal(4, answered.Count);
+                Assert.True(form.Visible);
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheNameAndVersion()
+        {
+            string about = null;
+            Answer(f => { about = f.Controls[0].Text; f.Close(); });
+            using (FormMain form = Start()) Tool(form, "toolStripButtonAboutUs");
+            Assert.Equal("GiantOneSet\nVersion " + typeof(FormMain).Assembly.GetName().Version, about);
+        }
+
+        private static System.Configuration.ApplicationSettingsBase Settings()
+        {
+            return (System.Configuration.ApplicationSettingsBase)typeof(FormMain).Assembly
+                .GetType("Com.DrasaRen.GiantOneSet.Properties.Settings").GetProperty("Default").GetValue(null);
+        }
+
+        private static int SavedLanguage()
+        {
+            Settings().Reload();
+            return (int)Settings()["LANGUAGE_IDX"];
+        }
+
+        [Fact]
+        public void TheChosenLanguageIsSavedForTheNextStart()
+        {
+            using (FormMain form = Start())
+            try
+            {
+                foreach (string choice in new[] { "radioButtonEnglish", "radioButtonChinese" })
+                {
+                    Answer(f => { Bus.Get<RadioButton>(f, choice).Checked = true; Bus.Click(f, "buttonOK"); }, Message);
+                    Tool(form, "toolStripButtonLanguage");
+                    Assert.Equal(choice == "radioButtonEnglish" ? 1 : 0, SavedLanguage());
+                }
+                Assert.Equal(2, messages.Count);
+                Assert.Contains("started again", messages[0]);
+            }
+            finally
+            {
+                // The test host's settings file is shared with the other test runs.
+                Settings()["LANGUAGE_IDX"] = 0;
+                Settings().Save();
+            }
         }
 
         [Fact]
