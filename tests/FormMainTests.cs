@@ -185,6 +185,24 @@ namespace GiantOneSet.Tests
         }
 
         [Fact]
+        public void ClosingTheProgressEarlyStopsTheSearch()
+        {
+            using (FormMain form = Start())
+            {
+                // Addresses 1 to 247 take about 50 s when searched to the end.
+                Answer(f => Bus.Click(f, "buttonOK"), f =>
+                {
+                    Check(f, "checkedListBoxPort", PortIndex());
+                    Type(f, "textBoxModbusAddressTo", "247");
+                    Bus.Click(f, "buttonOK");
+                }, f => f.Close());
+                Tool(form, "toolStripButtonSearchDevices");
+                System.ComponentModel.BackgroundWorker worker = Bus.Get<System.ComponentModel.BackgroundWorker>(form, "bkWorker");
+                Assert.True(Bus.WaitFor(() => !worker.IsBusy, 3000));
+            }
+        }
+
+        [Fact]
         public void AboutShowsTheNameAndVersion()
         {
             string about = null;
