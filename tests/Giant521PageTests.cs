@@ -263,13 +263,15 @@ namespace GiantOneSet.Tests
         [Fact]
         public void CountsExchangesAndResetsTheStatistics()
         {
-            Connect();
-            Func<int> total = () => int.Parse(Get<TextBox>("textBoxCommStatistic").Text.Split('/', '-')[1]);
-            Assert.True(Bus.WaitFor(() => total() > 50), Get<TextBox>("textBoxCommStatistic").Text);
-            Assert.StartsWith("0/", Get<TextBox>("textBoxCommStatistic").Text);
-            int before = total();
+            // A device that does not answer: one exchange every 650 ms, each a failure.
+            page.DeviceCommParams = Bus.Params(99);
+            Bus.Click(page, "buttonStartComm");
+            TextBox statistic = Get<TextBox>("textBoxCommStatistic");
+            Assert.True(Bus.WaitFor(() => statistic.Text.StartsWith("2/2--")), statistic.Text);
             Bus.Click(page, "buttonResetComm");
-            Assert.True(Bus.WaitFor(() => total() < before), Get<TextBox>("textBoxCommStatistic").Text + " " + before);
+            Assert.True(Bus.WaitFor(() => statistic.Text.StartsWith("1/1--")), statistic.Text);
+            Bus.Click(page, "buttonStopComm");
+            Bus.WaitFor(() => false, 700);
         }
 
         [Fact]
