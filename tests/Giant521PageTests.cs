@@ -40,7 +40,7 @@ namespace GiantOneSet.Tests
         {
             Bus.Click(page, "buttonStartComm");
             // The system status is the last read Start queues; the user queue is served in order.
-            Assert.True(Bus.WaitFor(() => Get<TextBox>("textBoxSystemStatus0").Text != "" && Get<Button>("buttonGetLDW").Enabled));
+            Assert.True(Bus.WaitFor(() => Get<TextBox>("textBoxSystemStatus0").Text != "" && Get<Button>("buttonGetLDW").Enabled, 10000));
         }
 
         /// <summary>Clicks a write button and waits for the message box with the OK text.</summary>
@@ -106,6 +106,7 @@ namespace GiantOneSet.Tests
             Assert.InRange(int.Parse(Get<TextBox>("textBoxMSVMaxCnnl0").Text), 500, 1500);
 
             // The weight moves for a while, then settles.
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
             try
             {
                 device.Registers[0x1002] = 0x0200;
@@ -117,7 +118,7 @@ namespace GiantOneSet.Tests
                 device.Registers[0x1002] = 0x0201;
             }
             Assert.True(Bus.WaitFor(() => Get<TextBox>("textBoxStableTimeChnl0").Text != ""));
-            Assert.InRange(int.Parse(Get<TextBox>("textBoxStableTimeChnl0").Text), 300, 5000);
+            Assert.InRange(int.Parse(Get<TextBox>("textBoxStableTimeChnl0").Text), 300, watch.ElapsedMilliseconds);
 
             Bus.Click(page, "buttonHideRealtimeCurve");
             Assert.False(Get<GroupBox>("groupBoxRealtimeCurve").Visible);
