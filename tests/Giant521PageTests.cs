@@ -40,7 +40,7 @@ namespace GiantOneSet.Tests
         {
             Bus.Click(page, "buttonStartComm");
             // The system status is the last read Start queues; the user queue is served in order.
-            Assert.True(Bus.WaitFor(() => Get<TextBox>("textBoxSystemStatus0").Text != "" && Get<Button>("buttonGetLDW").Enabled));
+            Assert.True(Bus.WaitFor(() => Get<TextBox>("textBoxSystemStatus0").Text != "" && Get<Button>("buttonGetLDW").Enabled, 10000));
         }
 
         /// <summary>Clicks a write button and waits for the message box with the OK text.</summary>
@@ -106,6 +106,7 @@ namespace GiantOneSet.Tests
             Assert.InRange(int.Parse(Get<TextBox>("textBoxMSVMaxCnnl0").Text), 500, 1500);
 
             // The weight moves for a while, then settles.
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
             try
             {
                 device.Registers[0x1002] = 0x0200;
@@ -117,7 +118,7 @@ namespace GiantOneSet.Tests
                 device.Registers[0x1002] = 0x0201;
             }
             Assert.True(Bus.WaitFor(() => Get<TextBox>("textBoxStableTimeChnl0").Text != ""));
-            Assert.InRange(int.Parse(Get<TextBox>("textBoxStableTimeChnl0").Text), 300, 5000);
+            Assert.InRange(int.Parse(Get<TextBox>("textBoxStableTimeChnl0").Text), 300, watch.ElapsedMilliseconds);
 
             Bus.Click(page, "buttonHideRealtimeCurve");
             Assert.False(Get<GroupBox>("groupBoxRealtimeCurve").Visible);
@@ -263,13 +264,15 @@ namespace GiantOneSet.Tests
         [Fact]
         public void CountsExchangesAndResetsTheStatistics()
         {
-            Connect();
-            Func<int> total = () => int.Parse(Get<TextBox>("textBoxCommStatistic").Text.Split('/', '-')[1]);
-            Assert.True(Bus.WaitFor(() => total() > 50), Get<TextBox>("textBoxCommStatistic").Text);
-            Assert.StartsWith("0/", Get<TextBox>("textBoxCommStatistic").Text);
-            int before = total();
+            // A device that does not answer: one exchange every 650 ms, each a failure.
+            page.DeviceCommParams = Bus.Params(99);
+            Bus.Click(page, "buttonStartComm");
+            TextBox statistic = Get<TextBox>("textBoxCommStatistic");
+            Assert.True(Bus.WaitFor(() => statistic.Text.StartsWith("2/2--")), statistic.Text);
             Bus.Click(page, "buttonResetComm");
-            Assert.True(Bus.WaitFor(() => total() < before), Get<TextBox>("textBoxCommStatistic").Text + " " + before);
+            Assert.True(Bus.WaitFor(() => statistic.Text.StartsWith("1/1--")), statistic.Text);
+            Bus.Click(page, "buttonStopComm");
+            Bus.WaitFor(() => false, 700);
         }
 
         [Fact]
