@@ -157,6 +157,9 @@ namespace GiantOneSet.Tests
             Bus.Click(page, "buttonResetMSVMaxMinChnl1");
             Assert.True(Bus.WaitFor(() => Text("textBoxMSVMinChnl1") != "0"));
             Assert.InRange(int.Parse(Text("textBoxMSVMinChnl1")), 500, 1500);
+            // Hidden again: under Mono the two charts' painting slows the page's replies.
+            Bus.Click(page, "buttonHideRealtimeCurve");
+            Assert.False(Bus.Get<GroupBox>(page, "groupBoxRealtimeCurve").Visible);
 
             device.Registers[0x1002] = 0x0200;  // channel 0 in motion, then stable again
             Assert.True(Bus.WaitFor(() => Cell(0, 7).Contains(res.GetString("CHNLSTATUS_WEIGH_STABLE_MOTION"))));
@@ -164,8 +167,6 @@ namespace GiantOneSet.Tests
             Assert.True(Bus.WaitFor(() => Text("textBoxStableTimeChnl0") != ""));
             Assert.InRange(int.Parse(Text("textBoxStableTimeChnl0")), 0, 30000);
             Assert.Equal("", Text("textBoxStableTimeChnl1"));
-            Bus.Click(page, "buttonHideRealtimeCurve");
-            Assert.False(Bus.Get<GroupBox>(page, "groupBoxRealtimeCurve").Visible);
         }
 
         [Fact]

@@ -14,8 +14,6 @@ namespace BusSimulator
         public readonly bool[] Coils = new bool[65536];
         /// <summary>32-bit values, high word first, that follow the live measured value.</summary>
         public readonly List<int> LiveRegisters = new List<int>();
-        /// <summary>16-bit registers that follow the live measured value.</summary>
-        public readonly List<int> LiveRegisters16 = new List<int>();
 
         public Device(ushort code)
         {
@@ -121,10 +119,6 @@ namespace BusSimulator
             {
                 Registers[register] = (ushort)(value >> 16);
                 Registers[register + 1] = (ushort)value;
-            }
-            foreach (int register in LiveRegisters16)
-            {
-                Registers[register] = (ushort)value;
             }
         }
     }
