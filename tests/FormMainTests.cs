@@ -208,7 +208,7 @@ namespace GiantOneSet.Tests
             string about = null;
             Answer(f => { about = f.Controls[0].Text; f.Close(); });
             using (FormMain form = Start()) Tool(form, "toolStripButtonAboutUs");
-            Assert.Equal("GiantOneSet\nVersion " + typeof(FormMain).Assembly.GetName().Version, about);
+            Assert.Equal("GiantOneSet\n版本 " + typeof(FormMain).Assembly.GetName().Version, about);
         }
 
         private static System.Configuration.ApplicationSettingsBase Settings()
@@ -236,7 +236,7 @@ namespace GiantOneSet.Tests
                     Assert.Equal(choice == "radioButtonEnglish" ? 1 : 0, SavedLanguage());
                 }
                 Assert.Equal(2, messages.Count);
-                Assert.Contains("started again", messages[0]);
+                Assert.Contains("下次启动时生效", messages[0]);
             }
             finally
             {

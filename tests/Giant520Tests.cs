@@ -94,7 +94,7 @@ namespace GiantOneSet.Tests
             Assert.True(Bus.Get<Button>(page, "buttonStartComm").Enabled);
             // Stopped, Start asks for the settings again; cancelling leaves it stopped.
             Bus.Click(page, "buttonStartComm");
-            Assert.Contains("Communication settings", Assert.Single(Bus.Dialogs));
+            Assert.Contains("通信参数", Assert.Single(Bus.Dialogs));
             Assert.False(page.IsRunning());
         }
 

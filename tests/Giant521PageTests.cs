@@ -70,7 +70,7 @@ namespace GiantOneSet.Tests
             Assert.True(Get<Button>("buttonStartComm").Enabled);
             // A user's Stop drops the settings: the next Start asks for them (the dialog is cancelled).
             Bus.Click(page, "buttonStartComm");
-            Assert.Contains(Bus.Dialogs.Skip(dialogs), d => d.StartsWith("Communication settings"));
+            Assert.Contains(Bus.Dialogs.Skip(dialogs), d => d.StartsWith("通信参数"));
             Assert.False(page.IsRunning());
         }
 

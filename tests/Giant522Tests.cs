@@ -126,7 +126,7 @@ namespace GiantOneSet.Tests
             Assert.Empty(Bus.Dialogs);
             Bus.Click(page, "buttonStopComm");
             Bus.Click(page, "buttonStartComm");
-            Assert.Contains(Bus.Dialogs, d => d.StartsWith("Communication settings"));
+            Assert.Contains(Bus.Dialogs, d => d.StartsWith("通信参数"));
             Assert.False(page.IsRunning());
         }
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Com.DrasaRen.GiantOneSet.GUI.Giant622;
 using Com.DrasaRen.GiantOneSet.Properties;
 using Xunit;
-using ZedGraph;
 
 namespace GiantOneSet.Tests
 {
@@ -40,7 +39,7 @@ namespace GiantOneSet.Tests
         {
             page.DeviceCommParams = Bus.Params(address);
             Bus.Click(page, "buttonStartComm");
-            Assert.True(Bus.WaitFor(() => Text("textBoxUsartAddress") == "5" && Enabled("buttonSetLWT") && Text("textBoxCurveMSVChnl0") != ""));
+            Assert.True(Bus.WaitFor(() => Text("textBoxUsartAddress") == "5" && Enabled("buttonSetLWT")));
         }
 
         private void Wait(Func<bool> condition)
@@ -52,7 +51,7 @@ namespace GiantOneSet.Tests
         public void ConnectsWithHandedOverSettingsAndDisconnects()
         {
             Bus.Click(page, "buttonStartComm"); // no settings: the dialog, cancelled
-            Assert.Contains(Bus.Dialogs, d => d.StartsWith("Communication settings"));
+            Assert.Contains(Bus.Dialogs, d => d.StartsWith("通信参数"));
             Assert.False(page.IsRunning());
             Bus.Dialogs.Clear();
 
@@ -79,23 +78,6 @@ namespace GiantOneSet.Tests
                 Assert.InRange(int.Parse(list.Items[ch].SubItems[2].Text), 500, 1500);
                 Assert.Equal("静态", list.Items[ch].SubItems[7].Text);
             }
-        }
-
-        [Fact]
-        public void RealtimeCurvesFollowTheWeightAndResetMaxMin()
-        {
-            Start();
-            Bus.Click(page, "buttonShowRealtimeCurve");
-            Assert.True(Bus.Get<GroupBox>(page, "groupBoxRealtimeCurve").Visible);
-            IPointList points = Bus.Get<ZedGraphControl>(page, "zedGraphControlChnl1").GraphPane.CurveList[0].Points;
-            Wait(() => points.Count > 5 && points[points.Count - 1].Y > 0);
-            Assert.InRange(points[points.Count - 1].Y, 500, 1500);
-            Assert.Equal("0", Text("textBoxMSVMinChnl0")); // before any reset the minimum starts at 0
-            Bus.Click(page, "buttonResetMSVMaxMinChnl0");
-            Wait(() => int.Parse(Text("textBoxMSVMinChnl0")) >= 500);
-            Assert.InRange(int.Parse(Text("textBoxMSVMaxCnnl0")), int.Parse(Text("textBoxMSVMinChnl0")), 1500);
-            Bus.Click(page, "buttonHideRealtimeCurve");
-            Assert.False(Bus.Get<GroupBox>(page, "groupBoxRealtimeCurve").Visible);
         }
 
         [Fact]
@@ -220,10 +202,9 @@ namespace GiantOneSet.Tests
             Start();
             Bus.Click(page, "buttonShowDQCfg");
             Assert.True(Bus.Get<GroupBox>(page, "groupBoxDQ").Visible);
-            Wait(() => Text("labelDQ2") == "ON");
-            Assert.Equal("OFF", Text("labelDQ1"));
-            Assert.True(Shows("comboBoxDQ1Chnl", 1) && Shows("comboBoxDQ1ValueType", 1) && Shows("comboBoxDQ1Cfg", 1));
-            Assert.Equal(new[] { "1000", "10" }, new[] { Text("textBoxDQ0SP"), Text("textBoxDQ0DB") });
+            Wait(() => Text("labelDQ1") == "OFF" && Text("textBoxDQ0SP") == "1000" && Text("textBoxDQ0DB") == "10"
+                && Shows("comboBoxDQ1Chnl", 1) && Shows("comboBoxDQ1ValueType", 1) && Shows("comboBoxDQ1Cfg", 1));
+            Assert.Equal("ON", Text("labelDQ2"));
 
             Choose("comboBoxDQ3Cfg", 2); Choose("comboBoxDQ3Chnl", 1); Choose("comboBoxDQ3ValueType", 2);
             Choose("comboBoxDICtrlLogic3", 3); Choose("comboBoxDICtrlInput3", 1);
@@ -233,36 +214,6 @@ namespace GiantOneSet.Tests
             Bus.Click(page, "buttonHideDQCfg");
             Assert.False(Bus.Get<GroupBox>(page, "groupBoxDQ").Visible);
             reg[0x10A3] = reg[0x10C7] = reg[0x10E7] = 0;
-        }
-
-        [Fact]
-        public void LinearisationPanelReadsAndWritesPoints()
-        {
-            Start();
-            Bus.Get<ComboBox>(page, "comboBoxWeightChnl").SelectedIndex = 1; // channel 1, 0x100 above 0
-            Bus.Click(page, "buttonShowLI");
-            Assert.True(Bus.Get<GroupBox>(page, "groupBoxLI").Visible);
-            Choose("comboBoxLIE", 1); Bus.Click(page, "buttonSetLIE");
-            Choose("comboBoxLIN", 6); Bus.Click(page, "buttonSetLIN");
-            Wait(() => reg[0x16E] == 1 && reg[0x16F] == 6 && Shows("comboBoxLIN", 6));
-            Assert.False(Enabled("buttonSetLIV6"));
-
-            Type("textBoxLIVE5", "2000"); Type("textBoxLIVA5", "1990");
-            Bus.Click(page, "buttonSetLIV5");
-            Bus.Get<CheckBox>(page, "checkBoxAutoFillLIVA").Checked = true;
-            Type("textBoxLIVE4", "1500");
-            Bus.Click(page, "buttonSetLIV4");
-            Wait(() => Dialogs("设置多点标定值成功") == 2);
-            Assert.Equal(new[] { 2000, 1990, 1500 }, new[] { Reg32(0x184), Reg32(0x186), Reg32(0x180) });
-            Assert.InRange(Reg32(0x182), 500, 1500); // filled from the live value
-
-            reg[0x18D] = 3000;
-            Bus.Click(page, "buttonGetLIV");
-            Wait(() => Text("textBoxLIVE7") == "3000");
-            Bus.Click(page, "buttonHideLI");
-            Assert.False(Bus.Get<GroupBox>(page, "groupBoxLI").Visible);
-            reg[0x16E] = 0;
-            reg[0x16F] = 8;
         }
 
         [Fact]
@@ -276,13 +227,9 @@ namespace GiantOneSet.Tests
             Bus.Click(page, "buttonSetLDW");
             Type("textBoxUsartResponseDelay", "-1");
             Bus.Click(page, "buttonSetUsart");
-            Bus.Click(page, "buttonShowLI");
-            Type("textBoxLIVE0", "");
-            Bus.Click(page, "buttonSetLIV0");
-            Assert.Equal(3, Bus.Dialogs.Count);
+            Assert.Equal(2, Bus.Dialogs.Count);
             Assert.Contains("值错误，请重新输入", Bus.Dialogs[0]);
             Assert.Contains("输入错误!", Bus.Dialogs[1]);
-            Assert.Contains("第1组校准值输入错误", Bus.Dialogs[2]);
         }
 
         [Fact]

@@ -3,9 +3,9 @@ using System.Runtime.InteropServices;
 namespace Com.DrasaRen.GiantOneSet.Common
 {
     /// <summary>
-    /// Every field overlaps the same 4 bytes, so writing one field changes the others. On
-    /// little-endian x86, INT32 0x12345678 gives USHORT16_0 0x5678, USHORT16_1 0x1234 and UBYTE8_0
-    /// 0x78.
+    /// Every field but USHORT16_2 and USHORT16_3 overlaps the same 4 bytes, so writing one field
+    /// changes the others. On little-endian x86, INT32 0x12345678 gives USHORT16_0 0x5678,
+    /// USHORT16_1 0x1234 and UBYTE8_0 0x78.
     /// </summary>
     [StructLayout(LayoutKind.Explicit)]
     public struct DataUnion
@@ -32,9 +32,6 @@ namespace Com.DrasaRen.GiantOneSet.Common
         [FieldOffset(2)]
         public ushort USHORT16_1;
 
-        /// <summary>
-        /// USHORT16_2 and USHORT16_3 lie past the 4 bytes that the other fields share.
-        /// </summary>
         [FieldOffset(4)]
         public ushort USHORT16_2;
 

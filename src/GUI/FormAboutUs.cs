@@ -15,12 +15,12 @@ namespace Com.DrasaRen.GiantOneSet.GUI
         {
             System.Reflection.AssemblyName name = typeof(FormAboutUs).Assembly.GetName();
             this.labelText = new Label();
-            this.labelText.Text = name.Name + "\nVersion " + name.Version;
+            this.labelText.Text = name.Name + "\n版本 " + name.Version;
             this.labelText.SetBounds(12, 15, 316, 40);
             this.Controls.Add(this.labelText);
 
             this.buttonOK = new Button();
-            this.buttonOK.Text = "OK";
+            this.buttonOK.Text = "确定";
             this.buttonOK.SetBounds(240, 65, 80, 26);
             this.buttonOK.DialogResult = DialogResult.OK;
             this.Controls.Add(this.buttonOK);
@@ -32,7 +32,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "About";
+            this.Text = "关于";
         }
     }
 }

@@ -20,11 +20,11 @@ namespace Com.DrasaRen.GiantOneSet.GUI
             this.Controls.Add(this.labelText);
 
             this.buttonOK = new Button();
-            this.buttonOK.Text = "OK";
+            this.buttonOK.Text = "确定";
             this.buttonOK.SetBounds(150, 65, 80, 26);
             this.buttonOK.DialogResult = DialogResult.OK;
             this.buttonCancel = new Button();
-            this.buttonCancel.Text = "Cancel";
+            this.buttonCancel.Text = "取消";
             this.buttonCancel.SetBounds(240, 65, 80, 26);
             this.buttonCancel.DialogResult = DialogResult.Cancel;
             this.Controls.Add(this.buttonOK);

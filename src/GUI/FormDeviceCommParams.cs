@@ -33,26 +33,26 @@ namespace Com.DrasaRen.GiantOneSet.GUI
 
         private void InitializeComponent()
         {
-            this.comboBoxPort = AddChoice("Port", Constant.commPorts, 0);
+            this.comboBoxPort = AddChoice("通信端口", Constant.commPorts, 0);
             this.textBoxModbusAddress = new TextBox();
-            AddRow("Modbus address", this.textBoxModbusAddress, 1);
+            AddRow("设备地址", this.textBoxModbusAddress, 1);
             this.textBoxModbusAddress.Text = "1";
-            this.comboBoxProtocol = AddChoice("Protocol", Constant.commProtocol, 2);
-            this.comboBoxBaudrate = AddChoice("Baud rate", Constant.commBaudrate, 3);
-            this.comboBoxDatabits = AddChoice("Data bits", Constant.commDatabits, 4);
-            this.comboBoxParity = AddChoice("Parity", Constant.commParity, 5);
-            this.comboBoxStopbits = AddChoice("Stop bits", Constant.commStopbits, 6);
-            this.comboBoxTimeout = AddChoice("Timeout", Constant.commTimeouts, 7);
-            this.comboBoxRetryCount = AddChoice("Retry count", Constant.commRetryCounts, 8);
+            this.comboBoxProtocol = AddChoice("通信协议", Constant.commProtocol, 2);
+            this.comboBoxBaudrate = AddChoice("波特率", Constant.commBaudrate, 3);
+            this.comboBoxDatabits = AddChoice("数据位", Constant.commDatabits, 4);
+            this.comboBoxParity = AddChoice("校验位", Constant.commParity, 5);
+            this.comboBoxStopbits = AddChoice("停止位", Constant.commStopbits, 6);
+            this.comboBoxTimeout = AddChoice("超时时间", Constant.commTimeouts, 7);
+            this.comboBoxRetryCount = AddChoice("重试次数", Constant.commRetryCounts, 8);
             this.comboBoxBaudrate.SelectedIndex = this.comboBoxBaudrate.Items.Count > 3 ? 3 : -1;
             this.comboBoxTimeout.SelectedIndex = this.comboBoxTimeout.Items.Count > 4 ? 4 : -1;
 
             this.buttonOK = new Button();
-            this.buttonOK.Text = "OK";
+            this.buttonOK.Text = "确定";
             this.buttonOK.SetBounds(150, 290, 80, 26);
             this.buttonOK.Click += new EventHandler(this.buttonOK_Click);
             this.buttonCancel = new Button();
-            this.buttonCancel.Text = "Cancel";
+            this.buttonCancel.Text = "取消";
             this.buttonCancel.SetBounds(240, 290, 80, 26);
             this.buttonCancel.DialogResult = DialogResult.Cancel;
             this.Controls.Add(this.buttonOK);
@@ -65,7 +65,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "Communication settings";
+            this.Text = "通信参数";
         }
 
         private void AddRow(string caption, Control control, int row)

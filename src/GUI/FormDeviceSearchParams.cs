@@ -36,27 +36,27 @@ namespace Com.DrasaRen.GiantOneSet.GUI
 
         private void InitializeComponent()
         {
-            this.checkedListBoxPort = AddChoices("Ports", Constant.commPorts, 80, -1);
+            this.checkedListBoxPort = AddChoices("通信端口", Constant.commPorts, 80, -1);
             this.textBoxModbusAddressFrom = new TextBox();
             this.textBoxModbusAddressFrom.Text = "1";
-            AddRow("Modbus address from", this.textBoxModbusAddressFrom, 22);
+            AddRow("起始地址", this.textBoxModbusAddressFrom, 22);
             this.textBoxModbusAddressTo = new TextBox();
             this.textBoxModbusAddressTo.Text = "10";
-            AddRow("Modbus address to", this.textBoxModbusAddressTo, 22);
-            this.checkedListBoxProtocol = AddChoices("Protocol", Constant.commProtocol, 40, 0);
-            this.checkedListBoxBaudrate = AddChoices("Baud rate", Constant.commBaudrate, 80, 3);
-            this.checkedListBoxDatabits = AddChoices("Data bits", Constant.commDatabits, 25, 0);
-            this.checkedListBoxParity = AddChoices("Parity", Constant.commParity, 55, 0);
-            this.checkedListBoxStopbits = AddChoices("Stop bits", Constant.commStopbits, 40, 0);
-            this.comboBoxTimeout = AddChoice("Timeout", Constant.commTimeouts);
-            this.comboBoxRetryCount = AddChoice("Retry count", Constant.commRetryCounts);
+            AddRow("结束地址", this.textBoxModbusAddressTo, 22);
+            this.checkedListBoxProtocol = AddChoices("通信协议", Constant.commProtocol, 40, 0);
+            this.checkedListBoxBaudrate = AddChoices("波特率", Constant.commBaudrate, 80, 3);
+            this.checkedListBoxDatabits = AddChoices("数据位", Constant.commDatabits, 25, 0);
+            this.checkedListBoxParity = AddChoices("校验位", Constant.commParity, 55, 0);
+            this.checkedListBoxStopbits = AddChoices("停止位", Constant.commStopbits, 40, 0);
+            this.comboBoxTimeout = AddChoice("超时时间", Constant.commTimeouts);
+            this.comboBoxRetryCount = AddChoice("重试次数", Constant.commRetryCounts);
 
             this.buttonOK = new Button();
-            this.buttonOK.Text = "OK";
+            this.buttonOK.Text = "确定";
             this.buttonOK.SetBounds(150, top + 8, 80, 26);
             this.buttonOK.Click += new EventHandler(this.buttonOK_Click);
             this.buttonCancel = new Button();
-            this.buttonCancel.Text = "Cancel";
+            this.buttonCancel.Text = "取消";
             this.buttonCancel.SetBounds(240, top + 8, 80, 26);
             this.buttonCancel.DialogResult = DialogResult.Cancel;
             this.Controls.Add(this.buttonOK);
@@ -69,7 +69,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "Search devices";
+            this.Text = "搜索设备";
         }
 
         private void AddRow(string caption, Control control, int height)

@@ -29,11 +29,11 @@ namespace Com.DrasaRen.GiantOneSet.GUI
             this.Controls.Add(this.radioButtonEnglish);
 
             this.buttonOK = new Button();
-            this.buttonOK.Text = "OK";
+            this.buttonOK.Text = "确定";
             this.buttonOK.SetBounds(70, 75, 80, 26);
             this.buttonOK.Click += new EventHandler(this.buttonOK_Click);
             this.buttonCancel = new Button();
-            this.buttonCancel.Text = "Cancel";
+            this.buttonCancel.Text = "取消";
             this.buttonCancel.SetBounds(160, 75, 80, 26);
             this.buttonCancel.DialogResult = DialogResult.Cancel;
             this.Controls.Add(this.buttonOK);
@@ -45,14 +45,14 @@ namespace Com.DrasaRen.GiantOneSet.GUI
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Text = "Language";
+            this.Text = "语言";
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
             Settings.Default.LANGUAGE_IDX = this.radioButtonChinese.Checked ? 0 : 1;
             Settings.Default.Save();
-            MessageBox.Show("The language takes effect when the program is started again.");
+            MessageBox.Show("语言设置将在程序下次启动时生效。");
             this.DialogResult = DialogResult.OK;
         }
     }

@@ -24,7 +24,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Text = "Search devices";
+            this.Text = "搜索设备";
         }
 
         public void SetNotifyInfo(int percent, string text)

@@ -6,7 +6,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI
     public class FormStopComm : FormConfirm
     {
         public FormStopComm()
-            : base("Search devices", "The search stops all communication. Stop it and search?")
+            : base(Properties.Resources.DLG_TITLE_CONFIRM, "搜索设备将停止所有通信，是否继续？")
         {
         }
     }

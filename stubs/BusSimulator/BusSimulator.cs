@@ -80,13 +80,12 @@ namespace BusSimulator
                     break;
                 case 622:
                     // Both channels (0x100 apart): display, gross and net values live, status
-                    // word 0x0201 = stable and data ready; COC and LIN within their lists.
+                    // word 0x0201 = stable and data ready; COC within its list.
                     for (int ch = 0; ch < 0x200; ch += 0x100)
                     {
                         LiveRegisters.AddRange(new[] { ch + 0x70, ch + 0x72, ch + 0x74 });
                         Registers[ch + 0x7D] = 0x0201;
                         Registers[ch + 0x26] = 1;
-                        Registers[ch + 0x6F] = 8;
                     }
                     // Serial settings: address 5, 9600 (code 3), RTU, no parity, 8 data bits (code 1),
                     // 1 stop bit; the address switch and the module's production info.
@@ -159,6 +158,10 @@ namespace BusSimulator
                         frame.Clear();
                         if (reply != null)
                         {
+                            // A device answers after the time request and reply take on the line at
+                            // 9600 bps, 10 bits a byte; this also gives the program's UI time between
+                            // replies, as a real line does.
+                            System.Threading.Thread.Sleep((length + reply.Length) * 10 * 1000 / 9600);
                             line.Write(reply, 0, reply.Length);
                             line.Flush();
                         }

@@ -85,7 +85,7 @@ namespace Modbus.Device
             return new byte[] { slave, function, (byte)(start >> 8), (byte)start, (byte)(count >> 8), (byte)count };
         }
 
-        public static ushort Crc16(byte[] buffer, int length)
+        private static ushort Crc16(byte[] buffer, int length)
         {
             ushort crc = 0xFFFF;
             for (int i = 0; i < length; i++)

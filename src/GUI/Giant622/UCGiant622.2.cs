@@ -45,6 +45,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             buttonSetModInfo.Visible = false;
             #endregion
             #region 界面控件根据需要是否需要支持线性化信息的初始化代码
+            buttonShowLI.Visible = false;
             #endregion
             #region 界面控件初始化代码
             // The weighing combos bind straight to the shared lists without copies; each list is
@@ -259,10 +260,12 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             #endregion 
 
             // Plotting is switched off again here after InitZegGraph enabled it, and the curve and
-            // linearization panels are hidden until their buttons show them.
+            // linearization panels and their buttons are hidden.
             this.timerRealtime.Enabled = false;
             this.groupBoxRealtimeCurve.Visible = false;
             this.groupBoxLI.Visible = false;
+            this.buttonShowRealtimeCurve.Visible = false;
+            this.buttonShowLI.Visible = false;
         }
         /// <summary>
         /// 定时显示常规称重曲线

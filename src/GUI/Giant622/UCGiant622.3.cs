@@ -61,9 +61,6 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
                             }
                             for (int j = 0; j < 2; j++)
                             {
-                                // The display value, first of the seven, is what the realtime
-                                // curves and the LIV auto-fill read.
-                                msv[j] = data[j, 0];
                                 for (int k = 0; k < 7; k++)
                                 {
                                     // The seventh value of each channel is a status word, not a
@@ -95,19 +92,6 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
                             listView.Items[(int)(currWeighChnl)].BackColor =
                                 System.Drawing.Color.LightBlue;
                             SetCurrentStatus("读取称重值成功\t" + commRespose.errorText);
-                            // The running maximum and minimum only move outward until a reset
-                            // button clears them.
-                            TextBox[] textBoxMSV = { textBoxCurveMSVChnl0, textBoxCurveMSVChnl1 };
-                            TextBox[] textBoxMSVMax = { textBoxMSVMaxCnnl0, textBoxMSVMaxCnnl1 };
-                            TextBox[] textBoxMSVMin = { textBoxMSVMinChnl0, textBoxMSVMinChnl1 };
-                            for (int j = 0; j < 2; j++)
-                            {
-                                msvMax[j] = Math.Max(msvMax[j], msv[j]);
-                                msvMin[j] = Math.Min(msvMin[j], msv[j]);
-                                textBoxMSV[j].Text = msv[j].ToString();
-                                textBoxMSVMax[j].Text = msvMax[j].ToString();
-                                textBoxMSVMin[j].Text = msvMin[j].ToString();
-                            }
                         }
                     }
                     break;

@@ -211,7 +211,6 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             du.USHORT16_0 = lie;
             CommRequest request = new CommRequest();
             request.command = 316;
-            request.channel = currWeighChnl;
             request.data.Add(du);
             commService.AddUserRequest(request);
         }
@@ -246,7 +245,6 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             du.USHORT16_0 = lin;
             CommRequest request = new CommRequest();
             request.command = 317;
-            request.channel = currWeighChnl;
             request.data.Add(du);
             commService.AddUserRequest(request);
         }
@@ -713,7 +711,6 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             DU.INT32 = wte;
             request.data.Add(DU);
             request.command = 318;
-            request.channel = currWeighChnl;
             request.startReference = startAddr;
             commService.AddUserRequest(request);
             request = new CommRequest();
@@ -721,7 +718,6 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             DU.INT32 = wta;
             request.data.Add(DU);
             request.command = 319;
-            request.channel = currWeighChnl;
             request.startReference = (ushort)(startAddr + 2);
             commService.AddUserRequest(request);
         }

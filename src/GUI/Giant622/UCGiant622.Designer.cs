@@ -1510,6 +1510,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             // 
             // buttonShowLI
             // 
+            this.buttonShowLI.Enabled = false;
             this.buttonShowLI.Location = new System.Drawing.Point(647, 71);
             this.buttonShowLI.Margin = new System.Windows.Forms.Padding(2);
             this.buttonShowLI.Name = "buttonShowLI";
