@@ -100,6 +100,16 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204 {
                 port.Open();
             } catch (Exception e) {
                 string s = e.Message;
+                // The port could not be set up, so the failure is reported once and the worker
+                // ends instead of running requests on a port that is not open.
+                CommResponse initResponse = new CommResponse();
+                initResponse.errorCode = -1;
+                initResponse.errorText = Resources.INFO_COMM_EXCEPTION + s;
+                OnMessageSend(this, new MessageEventArgs(initResponse));
+                if (port != null) {
+                    port.Dispose();
+                }
+                return;
             }
             //Init modbus master
             IModbusSerialMaster master = ModbusSerialMaster.CreateRtu(port);
