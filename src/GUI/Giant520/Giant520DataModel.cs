@@ -414,7 +414,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
         /**6 线性化标定实际重量1 低字*/ 
         public static readonly ushort MBR_WEIGHT1_USERCALIB_LWT0 = 0x112;
         /**7 线性化标定实际重量1 高字*/ 
-        public static readonly ushort MBR_WEIGHT1_USERCALIB_LWT1 = 0x520;
+        public static readonly ushort MBR_WEIGHT1_USERCALIB_LWT1 = 0x113;
         /**8 通道1定义为空载重量 低字*/ 
         public static readonly ushort MBR_WEIGHT1_USERCALIB_NOV0 = 0x114;
         /**9 通道1定义为空载重量 高字*/
