@@ -114,6 +114,13 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant521
             catch (Exception e)
             {
                 string s = e.Message;
+                CommResponse openResponse = new CommResponse();
+                openResponse.errorCode = -1;
+                openResponse.errorText = Properties.Resources.ResourceManager.GetString("INFO_COMM_EXCEPTION") + s;
+                OnMessageSend(this, new MessageEventArgs(openResponse));
+                if (port != null)
+                    port.Dispose();
+                return;
             }
 
             // The RTU master wraps the port for the whole session, and the transport settings
