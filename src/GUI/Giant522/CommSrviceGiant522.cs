@@ -116,6 +116,15 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             catch (Exception ex)
             {
                 string mes = ex.Message;
+                CommResponse openResponse = new CommResponse();
+                openResponse.errorCode = -1;
+                openResponse.errorText = Properties.Resources.ResourceManager.GetString("INFO_COMM_EXCEPTION") + mes;
+                OnMessageSend(this, new MessageEventArgs(openResponse));
+                if (port != null)
+                {
+                    port.Close();
+                }
+                return;
             }
 
 
