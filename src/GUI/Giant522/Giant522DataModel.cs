@@ -385,13 +385,12 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         public static readonly ushort MBR_WEIGHT1_USERCALIB_LDW1 = (ushort)(MBR_WEIGHT0_USERCALIB_LDW1 + CHANNEL_MBR_INTERVAL);
         public static readonly ushort MBR_WEIGHT1_USERCALIB_LWT0 = (ushort)(MBR_WEIGHT0_USERCALIB_LWT0 + CHANNEL_MBR_INTERVAL);
         /// <summary>
-        /// Unlike its neighbours this address is a literal, not channel 0's address plus
-        /// CHANNEL_MBR_INTERVAL. Channel 0's LWT1 (0x0013) plus 0x100 gives 0x0113, which is 275,
-        /// and this value is 1314 (0x0522). Anything that reads or writes channel 1's calibration
-        /// block as a run of MBR_WEIGHT_USERCALIB_NUM registers starting at LDW0 covers
-        /// 0x0110..0x0117 and never touches this address.
+        /// Like its neighbours this address is channel 0's address plus CHANNEL_MBR_INTERVAL.
+        /// Channel 0's LWT1 (0x0013) plus 0x100 gives 0x0113, which is 275. Anything that reads or
+        /// writes channel 1's calibration block as a run of MBR_WEIGHT_USERCALIB_NUM registers
+        /// starting at LDW0 covers 0x0110..0x0117, which includes this address.
         /// </summary>
-        public static readonly ushort MBR_WEIGHT1_USERCALIB_LWT1 = 1314;
+        public static readonly ushort MBR_WEIGHT1_USERCALIB_LWT1 = (ushort)(MBR_WEIGHT0_USERCALIB_LWT1 + CHANNEL_MBR_INTERVAL);
 
         public static readonly ushort MBR_WEIGHT1_USERCALIB_NOV0 = (ushort)(MBR_WEIGHT0_USERCALIB_NOV0 + CHANNEL_MBR_INTERVAL);
         public static readonly ushort MBR_WEIGHT1_USERCALIB_NOV1 = (ushort)(MBR_WEIGHT0_USERCALIB_NOV1 + CHANNEL_MBR_INTERVAL);
