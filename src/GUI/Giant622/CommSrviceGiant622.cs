@@ -95,6 +95,15 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             catch (Exception e)
             {
                 String msg = e.Message;
+                CommResponse openResponse = new CommResponse();
+                openResponse.errorCode = -1;
+                openResponse.errorText = msg;
+                OnMessageSend(this, new MessageEventArgs(openResponse));
+                if (defaultPort != null)
+                {
+                    defaultPort.Dispose();
+                }
+                return;
             }
             // RTU framing over the port opened above. Timeout and retry count come from the
             // settings, and there is a fixed 50 ms pause between retries.
