@@ -372,7 +372,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         public static readonly ushort MBR_WEIGHT1_USERCALIB_LDW0 = 0x0110;
         public static readonly ushort MBR_WEIGHT1_USERCALIB_LDW1 = 0x0111;
         public static readonly ushort MBR_WEIGHT1_USERCALIB_LWT0 = 0x0112;
-        public static readonly ushort MBR_WEIGHT1_USERCALIB_LWT1 = 0x0622;
+        public static readonly ushort MBR_WEIGHT1_USERCALIB_LWT1 = 0x0113;
         public static readonly ushort MBR_WEIGHT1_USERCALIB_NOV0 = 0x0114;
         public static readonly ushort MBR_WEIGHT1_USERCALIB_NOV1 = 0x0115;
         public static readonly ushort MBR_WEIGHT1_USERCALIB_FUS0 = 0x0116;
