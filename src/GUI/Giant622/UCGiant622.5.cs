@@ -518,20 +518,28 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             ushort DEVICE_MANU_HOUR_MINUTE;
             ushort DEVICE_SER_NO;
 
-            string manuDate = textBoxDeviceManuDate.Text.Trim();
-            string[] arr = manuDate.Split('-');
-            DEVICE_MANU_YEAR = ushort.Parse(arr[0]);
-            DEVICE_MANU_MONTH_DAY = ushort.Parse(arr[1]);
-            // Month goes in the high byte and day in the low byte. For example, 3-15 gives
-            // 3*256+15 = 783.
-            DEVICE_MANU_MONTH_DAY = (ushort)(DEVICE_MANU_MONTH_DAY * 256 + ushort.Parse(arr[2]));
-            string manuTime = textBoxDeviceManuTime.Text.Trim();
-            arr = manuTime.Split(':');
-            DEVICE_MANU_HOUR_MINUTE = ushort.Parse(arr[0]);
-            // Hour goes in the high byte and minute in the low byte. For example, 14:05 gives
-            // 14*256+5 = 3589.
-            DEVICE_MANU_HOUR_MINUTE = (ushort)(DEVICE_MANU_HOUR_MINUTE * 256 + ushort.Parse(arr[1]));
-            DEVICE_SER_NO = ushort.Parse(textBoxDeviceSerNo.Text.Trim());
+            try
+            {
+                string manuDate = textBoxDeviceManuDate.Text.Trim();
+                string[] arr = manuDate.Split('-');
+                DEVICE_MANU_YEAR = ushort.Parse(arr[0]);
+                DEVICE_MANU_MONTH_DAY = ushort.Parse(arr[1]);
+                // Month goes in the high byte and day in the low byte. For example, 3-15 gives
+                // 3*256+15 = 783.
+                DEVICE_MANU_MONTH_DAY = (ushort)(DEVICE_MANU_MONTH_DAY * 256 + ushort.Parse(arr[2]));
+                string manuTime = textBoxDeviceManuTime.Text.Trim();
+                arr = manuTime.Split(':');
+                DEVICE_MANU_HOUR_MINUTE = ushort.Parse(arr[0]);
+                // Hour goes in the high byte and minute in the low byte. For example, 14:05 gives
+                // 14*256+5 = 3589.
+                DEVICE_MANU_HOUR_MINUTE = (ushort)(DEVICE_MANU_HOUR_MINUTE * 256 + ushort.Parse(arr[1]));
+                DEVICE_SER_NO = ushort.Parse(textBoxDeviceSerNo.Text.Trim());
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("输入错误!");
+                return;
+            }
 
             data.Add(new DataUnion { USHORT16_0 = DEVICE_MANU_YEAR });
             data.Add(new DataUnion { USHORT16_0 = DEVICE_MANU_MONTH_DAY });
