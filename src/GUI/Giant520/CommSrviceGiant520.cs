@@ -85,12 +85,29 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
         public void DoWork()
         {
             SerialPort sp = null;
-            sp = new System.IO.Ports.SerialPort(deviceCommParams.commPort);
-            sp.BaudRate = deviceCommParams.commBaudrate;
-            sp.DataBits = deviceCommParams.commDatabits;
-            sp.Parity = deviceCommParams.commParity;
-            sp.StopBits = deviceCommParams.commStopbits;
-            sp.Open();
+            try
+            {
+                sp = new System.IO.Ports.SerialPort(deviceCommParams.commPort);
+                sp.BaudRate = deviceCommParams.commBaudrate;
+                sp.DataBits = deviceCommParams.commDatabits;
+                sp.Parity = deviceCommParams.commParity;
+                sp.StopBits = deviceCommParams.commStopbits;
+                sp.Open();
+            }
+            catch (Exception ex)
+            {
+                // The port could not be opened, so the failure is reported once and the worker
+                // ends instead of running requests on a port that is not open.
+                CommResponse openResponse = new CommResponse();
+                openResponse.errorCode = -1;
+                openResponse.errorText = Resources.INFO_COMM_EXCEPTION + ex.Message;
+                OnMessageSend(this, new MessageEventArgs(openResponse));
+                if (sp != null)
+                {
+                    sp.Dispose();
+                }
+                return;
+            }
 
             // RTU framing over the opened port. The master is used only from this thread.
             IModbusSerialMaster master = ModbusSerialMaster.CreateRtu(sp);
