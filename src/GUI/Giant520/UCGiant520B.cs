@@ -2820,24 +2820,33 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
                 ushort month;
                 ushort day;
 
-                string info = textBoxDeviceManuDate.Text.Trim();
-                string[] strs = info.Split('-');
-                // This expects text in the year-month-day and hour:minute forms that
-                // buttonFillModInfo_Click and the GET_MODINFO handler write. The parse calls here
-                // are not wrapped in try/catch.
-                year= ushort.Parse(strs[0]);
-                month = ushort.Parse(strs[1]);
-                day = ushort.Parse(strs[2]);
-
                 ushort hour;
                 ushort min;
-                info = textBoxDeviceManuTime.Text.Trim();
-                strs = info.Split(':');
-                hour = ushort.Parse(strs[0]);
-                min = ushort.Parse(strs[1]);
+                ushort serNo;
+                try
+                {
+                    string info = textBoxDeviceManuDate.Text.Trim();
+                    string[] strs = info.Split('-');
+                    // This expects text in the year-month-day and hour:minute forms that
+                    // buttonFillModInfo_Click and the GET_MODINFO handler write. Other text shows
+                    // the incorrect-value message and sends nothing.
+                    year= ushort.Parse(strs[0]);
+                    month = ushort.Parse(strs[1]);
+                    day = ushort.Parse(strs[2]);
 
-                // The serial number must fit in an unsigned 16-bit word.
-                ushort serNo= ushort.Parse(textBoxDeviceSerNo.Text.Trim());
+                    info = textBoxDeviceManuTime.Text.Trim();
+                    strs = info.Split(':');
+                    hour = ushort.Parse(strs[0]);
+                    min = ushort.Parse(strs[1]);
+
+                    // The serial number must fit in an unsigned 16-bit word.
+                    serNo= ushort.Parse(textBoxDeviceSerNo.Text.Trim());
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show(Resources.ResourceManager.GetString("INFO_VALUE_INCORRECT"));
+                    return;
+                }
 
                 DataUnion dat = new DataUnion();
                 dat.USHORT16_0=year;
