@@ -68,6 +68,15 @@ namespace GiantOneSet.Tests
             return p;
         }
 
+        /// <summary>Settings naming a port that is not there, and the reason that opening it gives.</summary>
+        public static DeviceCommParams MissingPort(int address, out string reason)
+        {
+            DeviceCommParams p = Params(address);
+            p.commPort = Port + "-missing";
+            reason = Assert.ThrowsAny<Exception>(() => new System.IO.Ports.SerialPort(p.commPort).Open()).Message;
+            return p;
+        }
+
         /// <summary>Shows the page in a form, as the main window's tab does.</summary>
         public static Form Host(Control page)
         {

@@ -116,6 +116,11 @@ namespace GiantOneSet.Tests
             Bus.Click(page, "buttonStartComm");
             Assert.True(Bus.WaitFor(() => Bus.Dialogs.Count > 0));
             Assert.False(page.IsRunning());
+            // A port that cannot be opened is reported with the reason.
+            string reason;
+            page.DeviceCommParams = Bus.MissingPort(4, out reason);
+            Bus.Click(page, "buttonStartComm");
+            Assert.True(Bus.WaitFor(() => Text("textBoxCurrentStatus").Contains(reason)));
         }
 
         [Fact]

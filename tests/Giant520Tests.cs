@@ -96,6 +96,11 @@ namespace GiantOneSet.Tests
             Bus.Click(page, "buttonStartComm");
             Assert.Contains("通信参数", Assert.Single(Bus.Dialogs));
             Assert.False(page.IsRunning());
+            // A port that cannot be opened is reported with the reason.
+            string reason;
+            page.DeviceCommParams = Bus.MissingPort(1, out reason);
+            Bus.Click(page, "buttonStartComm");
+            Assert.True(Bus.WaitFor(() => Text("textBoxCurrentStatus").Contains(reason)));
         }
 
         [Fact]

@@ -72,6 +72,11 @@ namespace GiantOneSet.Tests
             Bus.Click(page, "buttonStartComm");
             Assert.Contains(Bus.Dialogs.Skip(dialogs), d => d.StartsWith("通信参数"));
             Assert.False(page.IsRunning());
+            // A port that cannot be opened is reported with the reason.
+            string reason;
+            page.DeviceCommParams = Bus.MissingPort(2, out reason);
+            Bus.Click(page, "buttonStartComm");
+            Assert.True(Bus.WaitFor(() => Get<TextBox>("textBoxCurrentStatus").Text.Contains(reason)));
         }
 
         [Fact]

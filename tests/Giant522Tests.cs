@@ -128,6 +128,11 @@ namespace GiantOneSet.Tests
             Bus.Click(page, "buttonStartComm");
             Assert.Contains(Bus.Dialogs, d => d.StartsWith("通信参数"));
             Assert.False(page.IsRunning());
+            // A port that cannot be opened is reported with the reason.
+            string reason;
+            page.DeviceCommParams = Bus.MissingPort(3, out reason);
+            Bus.Click(page, "buttonStartComm");
+            Assert.True(Bus.WaitFor(() => Text("textBoxCurrentStatus").Contains(reason)));
         }
 
         [Fact]
