@@ -96,7 +96,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             value.INT32 = data;
 
             CommRequest request = new CommRequest();
-            request.command = 279;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_LDW;
             request.channel = currWeighChnl;
             request.data.Add(value);
             commService.AddUserRequest(request);
@@ -113,7 +113,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
                 return;
             }
 
-            // Same pattern as the LDW calibration: command 280, shared with SetLWT, carrying
+            // Same pattern as the LDW calibration: SET_WEIGHT_LWT, shared with SetLWT, carrying
             // Int32.MaxValue (2147483647) instead of the textbox value.
             int data = 0;
             data = Int32.MaxValue;
@@ -121,7 +121,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             value.INT32 = data;
 
             CommRequest request = new CommRequest();
-            request.command = 280;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_LWT;
             request.channel = currWeighChnl;
             request.data.Add(value);
             commService.AddUserRequest(request);
@@ -487,10 +487,10 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
                 return;
             }
 
-            // Read-only query (command 313) with no payload. There is no matching setter on this
+            // Zero-clear write (SET_WEIGHT_ZCL) with no payload. There is no matching read on this
             // panel.
             CommRequest request = new CommRequest();
-            request.command = 313;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_ZCL;
             request.channel = currWeighChnl;
             commService.AddUserRequest(request);
         }
@@ -617,14 +617,14 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         }
 
         /// <summary>
-        /// Queues one tare-mode write (command 309) for the current channel. The mode code goes out
+        /// Queues one tare-mode write (SET_WEIGHT_UNTARTAR) for the current channel. The mode code goes out
         /// as a single unsigned 16-bit word, so a caller must pass a value in the UInt16 range; the
         /// cast keeps only the low 16 bits of anything larger.
         /// </summary>
         private void SetWeightTAR(int tarCommand)
         {
             CommRequest request = new CommRequest();
-            request.command = 309;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_UNTARTAR;
             request.channel = currWeighChnl;
             request.data.Add(new DataUnion() { USHORT16_0 = (UInt16)tarCommand });
             commService.AddUserRequest(request);
@@ -673,7 +673,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             // Reads carry only command and channel, with no data. The channel is the argument,
             // while writes always take currWeighChnl at the time of the click.
             CommRequest request = new CommRequest();
-            request.command = 261;
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_LDW;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -716,7 +716,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             value.INT32 = intData;
 
             CommRequest request = new CommRequest();
-            request.command = 279;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_LDW;
             request.channel = currWeighChnl;
             request.data.Add(value);
             commService.AddUserRequest(request);
@@ -731,7 +731,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void GetLWT(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 262;
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_LWT;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -771,7 +771,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             value.INT32 = intData;
 
             CommRequest request = new CommRequest();
-            request.command = 280;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_LWT;
             request.channel = currWeighChnl;
             request.data.Add(value);
             commService.AddUserRequest(request);
@@ -786,7 +786,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void GetCWT(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 263;
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_CWT;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -817,7 +817,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             value.INT32 = intData;
 
             CommRequest request = new CommRequest();
-            request.command = 281;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_CWT;
             request.channel = currWeighChnl;
             request.data.Add(value);
             commService.AddUserRequest(request);
@@ -831,7 +831,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void GetFUS(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 264;
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_FUS;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -850,7 +850,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             DataUnion data = new DataUnion();
             data.USHORT16_0 = (UInt16)value;
             CommRequest request = new CommRequest();
-            request.command = 282;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_FUS;
             request.channel = currWeighChnl;
             request.data.Add(data);
             commService.AddUserRequest(request);
@@ -865,7 +865,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void GetFUSDIGI(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 269;
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_FUSDIGI;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -895,7 +895,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             value.INT32 = intData;
 
             CommRequest request = new CommRequest();
-            request.command = 287;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_FUSDIGI;
             request.channel = currWeighChnl;
             request.data.Add(value);
             commService.AddUserRequest(request);
@@ -910,7 +910,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void GetSENDIGI(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 311;
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_SENDIGI;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -940,7 +940,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             value.INT32 = intData;
 
             CommRequest request = new CommRequest();
-            request.command = 312;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_SENDIGI;
             request.channel = currWeighChnl;
             request.data.Add(value);
             commService.AddUserRequest(request);
@@ -955,7 +955,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void GetFMD(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 266;
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_FMD;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -972,7 +972,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             DataUnion data = new DataUnion();
             data.USHORT16_0 = (UInt16)value;
             CommRequest request = new CommRequest();
-            request.command = 284;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_FMD;
             request.channel = currWeighChnl;
             request.data.Add(data);
             commService.AddUserRequest(request);
@@ -986,7 +986,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void GetFILTER1(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 267;
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_FILTER1;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -1003,7 +1003,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             DataUnion data = new DataUnion();
             data.USHORT16_0 = (UInt16)value;
             CommRequest request = new CommRequest();
-            request.command = 285;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_FILTER1;
             request.channel = currWeighChnl;
             request.data.Add(data);
             commService.AddUserRequest(request);
@@ -1017,7 +1017,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void GetFILTER2(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 268;
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_FILTER2;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -1033,7 +1033,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             DataUnion data = new DataUnion();
             data.USHORT16_0 = (UInt16)value;
             CommRequest request = new CommRequest();
-            request.command = 286;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_FILTER2;
             request.channel = currWeighChnl;
             request.data.Add(data);
             commService.AddUserRequest(request);
@@ -1052,7 +1052,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             DataUnion data = new DataUnion();
             data.USHORT16_0 = (UInt16)value;
             CommRequest request = new CommRequest();
-            request.command = 300;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_TDD;
             request.channel = currWeighChnl;
             request.data.Add(data);
             commService.AddUserRequest(request);
@@ -1066,7 +1066,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void GetADI(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 301;
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_ADI;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -1077,12 +1077,12 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void SetADI()
         {
             UInt16 value = 0;
-            // ADI value from the combo box, sent as one 16-bit word with command 302.
+            // ADI value from the combo box, sent as one 16-bit word with SET_WEIGHT_ADI.
             value = (UInt16)(int)comboBoxADI.SelectedValue;
             DataUnion data = new DataUnion();
             data.USHORT16_0 = (UInt16)value;
             CommRequest request = new CommRequest();
-            request.command = 302;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_ADI;
             request.channel = currWeighChnl;
             request.data.Add(data);
             commService.AddUserRequest(request);
@@ -1096,7 +1096,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void GetDIV(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 278;
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_DIV;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -1107,13 +1107,13 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void SetDIV()
         {
             UInt16 value = 0;
-            // DIV value from the combo box, sent as one 16-bit word with command 296. The matching
-            // read is 278.
+            // DIV value from the combo box, sent as one 16-bit word with SET_WEIGHT_DIV. The
+            // matching read is GET_WEIGHT_DIV.
             value = (UInt16)(int)comboBoxDIV.SelectedValue;
             DataUnion data = new DataUnion();
             data.USHORT16_0 = (UInt16)value;
             CommRequest request = new CommRequest();
-            request.command = 296;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_DIV;
             request.channel = currWeighChnl;
             request.data.Add(data);
             commService.AddUserRequest(request);
@@ -1127,9 +1127,9 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void GetZSE(int chnl)
         {
             CommRequest request = new CommRequest();
-            // This read uses command 1316, outside the 261..313 range that every other command
-            // here falls in. The matching write is 293.
-            request.command = 1316;
+            // This read's code, 1316, lies outside the 261..313 range that every other command
+            // here falls in. The matching write, SET_WEIGHT_ZSE, is 293.
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_ZSE;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -1144,7 +1144,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             DataUnion data = new DataUnion();
             data.USHORT16_0 = (UInt16)value;
             CommRequest request = new CommRequest();
-            request.command = 293;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_ZSE;
             request.channel = currWeighChnl;
             request.data.Add(data);
             commService.AddUserRequest(request);
@@ -1158,7 +1158,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void GetZCR(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 274;
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_ZCR;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -1174,7 +1174,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             DataUnion data = new DataUnion();
             data.USHORT16_0 = (UInt16)value;
             CommRequest request = new CommRequest();
-            request.command = 292;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_ZCR;
             request.channel = currWeighChnl;
             request.data.Add(data);
             commService.AddUserRequest(request);
@@ -1188,7 +1188,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void GetZTR(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 272;
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_ZTR;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -1205,7 +1205,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             DataUnion data = new DataUnion();
             data.USHORT16_0 = (UInt16)value;
             CommRequest request = new CommRequest();
-            request.command = 290;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_ZTR;
             request.channel = currWeighChnl;
             request.data.Add(data);
             commService.AddUserRequest(request);
@@ -1219,7 +1219,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void GetTAS(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 265;
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_TAS;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -1235,7 +1235,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             DataUnion data = new DataUnion();
             data.USHORT16_0 = (UInt16)value;
             CommRequest request = new CommRequest();
-            request.command = 283;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_TAS;
             request.channel = currWeighChnl;
             request.data.Add(data);
             commService.AddUserRequest(request);
@@ -1249,7 +1249,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         private void GetTAV(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 271;
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_TAV;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -1286,7 +1286,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             // use 16-bit words.
             value.INT32 = intData;
             CommRequest request = new CommRequest();
-            request.command = 289;
+            request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_TAV;
             request.channel = currWeighChnl;
             request.data.Add(value);
             commService.AddUserRequest(request);
@@ -1303,7 +1303,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             // Only the read for signal strength is defined in this block. The write path is
             // reached through SetVSR.
             CommRequest request = new CommRequest();
-            request.command = 276;
+            request.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_VSR;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }

@@ -26,7 +26,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 			data.USHORT16_0 = params_;
 			
 			CommRequest req = new CommRequest();
-			req.command = 294;
+			req.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_VSR;
 			req.channel = currWeighChnl;
 			req.data.Add(data);
 			commService.AddUserRequest(req) ;
@@ -56,7 +56,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 		private void GetDCM(int chnl)
 		{
 			CommRequest req = new CommRequest();
-			req.command = 277;
+			req.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_DCM;
 			req.channel = chnl;
 			commService.AddUserRequest(req) ;
 		}
@@ -195,7 +195,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 		private void GetUsartAddressSwitch()
 		{
 			CommRequest req = new CommRequest();
-			req.command = 224;
+			req.command = (int)ENUM_COMMAND_Giant204.GET_USARTADDRESSSWITCH;
 			commService.AddCommonRequest(req) ;
 		}
 		
@@ -281,7 +281,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 		private void GetMSV()
 		{
 			CommRequest req = new CommRequest();
-			req.command = 0;
+			req.command = (int)ENUM_COMMAND_Giant204.GET_MEASVALUE;
 			// The channel field is reused as the fast-read flag: 1 when checked, else 0.
 			req.channel = (checkBoxFastRead.Checked==true? 1:0);
 			commService.AddCommonRequest(req) ;
@@ -290,7 +290,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 		private void GetDIAG()
 		{
 			CommRequest req = new CommRequest();
-			req.command = 2;
+			req.command = (int)ENUM_COMMAND_Giant204.GET_DIAG;
 			commService.AddCommonRequest(req) ;
 		}
 
@@ -464,7 +464,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 		private void GetCALIBMOD(int chnl)
 		{
 			CommRequest req = new CommRequest();
-			req.command = 298;
+			req.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_CALIBMOD;
 			req.channel = chnl;
 			commService.AddUserRequest(req) ;
 		}
@@ -487,7 +487,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 			data.USHORT16_0 = params_;
 			
 			CommRequest req = new CommRequest();
-			req.command = 299;
+			req.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_CALIBMOD;
 			req.channel = currWeighChnl;
 			req.data.Add(data);
 			commService.AddUserRequest(req) ;
@@ -719,7 +719,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 		private void GetSZA(int chnl)
 		{
 			CommRequest req = new CommRequest();
-			req.command = 337;
+			req.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_SZA;
 			req.channel = chnl;
 			commService.AddUserRequest(req) ;
 		}
@@ -753,7 +753,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 			DataUnion data = new DataUnion();
 			data.INT32 = params_;
 			CommRequest req = new CommRequest();
-			req.command = 336;
+			req.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_SZA;
 			req.channel = currWeighChnl;
 			req.data.Add(data);
 			commService.AddUserRequest(req) ;
@@ -774,7 +774,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 			DataUnion data = new DataUnion();
 			data.INT32 = params_;
 			CommRequest req = new CommRequest();
-			req.command = 336;	// same as Set SZA
+			req.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_SZA;	// same as Set SZA
 			req.channel = currWeighChnl;
 			req.data.Add(data);
 			commService.AddUserRequest(req) ;
@@ -792,7 +792,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 		private void GetSFA(int chnl)
 		{
 			CommRequest req = new CommRequest();
-			req.command = 339;
+			req.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_SFA;
 			req.channel = chnl;
 			commService.AddUserRequest(req) ;
 		}
@@ -825,7 +825,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 			DataUnion data = new DataUnion();
 			data.INT32 = params_;
 			CommRequest req = new CommRequest();
-			req.command = 338;
+			req.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_SFA;
 			req.channel = currWeighChnl;
 			req.data.Add(data);
 			commService.AddUserRequest(req) ;
@@ -845,7 +845,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 			DataUnion data = new DataUnion();
 			data.INT32 = params_;
 			CommRequest req = new CommRequest();
-			req.command = 338;	// same as Set SFA
+			req.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_SFA;	// same as Set SFA
 			req.channel = currWeighChnl;
 			req.data.Add(data);
 			commService.AddUserRequest(req) ;
@@ -863,7 +863,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 		private void GetRAT(int chnl)
 		{
 			CommRequest req = new CommRequest();
-			req.command = 341;
+			req.command = (int)ENUM_COMMAND_Giant204.GET_WEIGHT_RAT;
 			req.channel = chnl;
 			commService.AddUserRequest(req) ;
 		}
@@ -892,7 +892,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 			DataUnion data = new DataUnion();
 			data.INT32 = params_;
 			CommRequest req = new CommRequest();
-			req.command = 340;
+			req.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_RAT;
 			req.channel = currWeighChnl;
 			req.data.Add(data);
 			commService.AddUserRequest(req) ;
@@ -910,7 +910,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 		private void SetDeviceReset()
 		{
 			CommRequest req = new CommRequest();
-			req.command = 310;
+			req.command = (int)ENUM_COMMAND_Giant204.SET_DEVICE_RESET;
 			commService.AddUserRequest(req) ;
 		}
 
