@@ -42,7 +42,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             // No channel is assigned on this request, while every other request in this panel sets
             // channel to a weighing channel.
             CommRequest req = new CommRequest();
-            req.command = 311;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_GAIN;
 
             commService.AddUserRequest(req);
         }
@@ -65,7 +65,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             CommRequest req = new CommRequest();
             // The command is 312, next to read 311. No channel is set here, the same as for the
             // GAIN read.
-            req.command = 312;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_GAIN;
             req.data.Add(d);
 
             commService.AddUserRequest(req);
@@ -87,7 +87,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetLDW(int chnl)
         {
             CommRequest req = new CommRequest();
-            req.command = 261;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_LDW;
             req.channel = chnl;
 
             commService.AddUserRequest(req);
@@ -138,7 +138,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.INT32 = ldw;
 
             CommRequest req = new CommRequest();
-            req.command = 279;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_LDW;
             // currWeighChnl is read again when the request is built. The write goes to the channel
             // selected now, which may differ from the channel whose value was last shown.
             req.channel = currWeighChnl;
@@ -161,7 +161,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetLWT(int chnl)
         {
             CommRequest req = new CommRequest();
-            req.command = 262;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_LWT;
             req.channel = chnl;
 
             commService.AddUserRequest(req);
@@ -208,7 +208,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.INT32 = lwt;
 
             CommRequest req = new CommRequest();
-            req.command = 280;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_LWT;
             req.channel = currWeighChnl;
             req.data.Add(d);
 
@@ -223,7 +223,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
                 return;
             }
 
-            // This does not read textBoxLDW. It queues command 279, the same command SetLDW sends,
+            // This does not read textBoxLDW. It queues SET_WEIGHT_LDW, the same command SetLDW sends,
             // with Int32.MaxValue (2147483647) as the value. Changing either the command or the
             // value changes what this button asks of the device.
             int wt = 0;
@@ -233,7 +233,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.INT32 = wt;
 
             CommRequest req = new CommRequest();
-            req.command = 279;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_LDW;
             req.channel = currWeighChnl;
             req.data.Add(d);
 
@@ -248,7 +248,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
                 return;
             }
 
-            // Same pattern as the LDW calibration button. It sends command 280, which SetLWT also
+            // Same pattern as the LDW calibration button. It sends SET_WEIGHT_LWT, which SetLWT also
             // uses, with Int32.MaxValue (2147483647) in place of the text box value.
             int wt = 0;
             wt = Int32.MaxValue;
@@ -257,7 +257,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.INT32 = wt;
 
             CommRequest req = new CommRequest();
-            req.command = 280;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_LWT;
             req.channel = currWeighChnl;
             req.data.Add(d);
 
@@ -278,7 +278,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetNOV(int chnl)
         {
             CommRequest req = new CommRequest();
-            req.command = 263;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_NOV;
             req.channel = chnl;
 
             commService.AddUserRequest(req);
@@ -315,7 +315,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.INT32 = nov;
 
             CommRequest req = new CommRequest();
-            req.command = 281;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_NOV;
             req.channel = currWeighChnl;
             req.data.Add(d);
 
@@ -336,7 +336,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetFUS(int chnl)
         {
             CommRequest req = new CommRequest();
-            req.command = 264;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_FUS;
             req.channel = chnl;
 
             commService.AddUserRequest(req);
@@ -373,7 +373,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.INT32 = fus;
 
             CommRequest req = new CommRequest();
-            req.command = 282;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_FUS;
             req.channel = currWeighChnl;
             req.data.Add(d);
 
@@ -394,7 +394,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetUBS(int chnl)
         {
             CommRequest req = new CommRequest();
-            req.command = 269;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_UBS;
             req.channel = chnl;
 
             commService.AddUserRequest(req);
@@ -422,7 +422,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.USHORT16_0 = val;
 
             CommRequest req = new CommRequest();
-            req.command = 287;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_UBS;
             req.channel = currWeighChnl;
             req.data.Add(d);
 
@@ -443,7 +443,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetICR(int chnl)
         {
             CommRequest req = new CommRequest();
-            req.command = 270;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_ICR;
             req.channel = chnl;
 
             commService.AddUserRequest(req);
@@ -469,7 +469,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.USHORT16_0 = val;
 
             CommRequest req = new CommRequest();
-            req.command = 288;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_ICR;
             req.channel = currWeighChnl;
             req.data.Add(d);
 
@@ -501,7 +501,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetFMD(int chnl)
         {
             CommRequest req = new CommRequest();
-            req.command = 266;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_FMD;
             req.channel = chnl;
 
             commService.AddUserRequest(req);
@@ -518,7 +518,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.USHORT16_0 = val;
 
             CommRequest req = new CommRequest();
-            req.command = 284;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_FMD;
             req.channel = currWeighChnl;
             req.data.Add(d);
 
@@ -550,7 +550,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetFILTER1(int chnl)
         {
             CommRequest req = new CommRequest();
-            req.command = 267;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_FILTER1;
             req.channel = chnl;
             commService.AddUserRequest(req);
         }
@@ -564,7 +564,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.USHORT16_0 = val;
 
             CommRequest req = new CommRequest();
-            req.command = 285;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_FILTER1;
             req.channel = currWeighChnl;
             req.data.Add(d);
             commService.AddUserRequest(req);
@@ -594,7 +594,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetFILTER2(int chnl)
         {
             CommRequest req = new CommRequest();
-            req.command = 268;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_FILTER2;
             req.channel = chnl;
             commService.AddUserRequest(req);
         }
@@ -608,7 +608,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.USHORT16_0 = val;
 
             CommRequest req = new CommRequest();
-            req.command = 286;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_FILTER2;
             req.channel = currWeighChnl;
             req.data.Add(d);
 
@@ -638,7 +638,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.USHORT16_0 = val;
 
             CommRequest req = new CommRequest();
-            req.command = 300;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_TDD;
             req.channel = currWeighChnl;
             req.data.Add(d);
 
@@ -673,7 +673,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetCOC(int chnl)
         {
             CommRequest req = new CommRequest();
-            req.command = 301;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_COC;
             req.channel = chnl;
             commService.AddUserRequest(req);
         }
@@ -687,7 +687,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.USHORT16_0 = val;
 
             CommRequest req = new CommRequest();
-            req.command = 302;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_COC;
             req.channel = currWeighChnl;
             req.data.Add(d);
 
@@ -722,7 +722,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetDIV(int chnl)
         {
             CommRequest req = new CommRequest();
-            req.command = 278;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_DIV;
             req.channel = chnl;
             commService.AddUserRequest(req);
         }
@@ -736,7 +736,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.USHORT16_0 = val;
 
             CommRequest req = new CommRequest();
-            req.command = 296;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_DIV;
             req.channel = currWeighChnl;
             req.data.Add(d);
             commService.AddUserRequest(req);
@@ -770,7 +770,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             // The read command for this setting is 1570, far outside the 26x to 31x range of the
             // other reads here. Its write, 293, is still in that range, so the two numbers cannot
             // be derived from each other.
-            req.command = 1570;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_ZSE;
             req.channel = chnl;
             commService.AddUserRequest(req);
         }
@@ -784,7 +784,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.USHORT16_0 = val;
 
             CommRequest req = new CommRequest();
-            req.command = 293;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_ZSE;
             req.channel = currWeighChnl;
             req.data.Add(d);
             commService.AddUserRequest(req);
@@ -818,7 +818,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetZCR(int chnl)
         {
             CommRequest req = new CommRequest();
-            req.command = 274;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_ZCR;
             req.channel = chnl;
             commService.AddUserRequest(req);
         }
@@ -832,7 +832,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.USHORT16_0 = val;
 
             CommRequest req = new CommRequest();
-            req.command = 292;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_ZCR;
             req.channel = currWeighChnl;
             req.data.Add(d);
             commService.AddUserRequest(req);
@@ -847,9 +847,9 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             }
 
             CommRequest req = new CommRequest();
-            req.command = 292;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_ZCR;
             req.channel = currWeighChnl;
-            // This uses command 292, the same one SetZCR sends, but the value is the fixed
+            // This uses SET_WEIGHT_ZCR, the same one SetZCR sends, but the value is the fixed
             // Giant622DataModel.WEIGHT_ZCR_FFFF instead of the combo box selection. Both buttons
             // write the same device setting, so keep them in step if either one changes.
             req.data.Add(new DataUnion{ USHORT16_0 = Giant622DataModel.WEIGHT_ZCR_FFFF});
@@ -885,7 +885,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetZTR(int chnl)
         {
             CommRequest req = new CommRequest();
-            req.command = 272;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_ZTR;
             req.channel = chnl;
             commService.AddUserRequest(req);
         }
@@ -899,7 +899,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.USHORT16_0 = val;
 
             CommRequest req = new CommRequest();
-            req.command = 290;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_ZTR;
             req.channel = currWeighChnl;
             req.data.Add(d);
             commService.AddUserRequest(req);
@@ -933,7 +933,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetZTS(int chnl)
         {
             CommRequest req = new CommRequest();
-            req.command = 273;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_ZTS;
             req.channel = chnl;
             commService.AddUserRequest(req);
         }
@@ -947,7 +947,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.USHORT16_0 = val;
 
             CommRequest req = new CommRequest();
-            req.command = 291;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_ZTS;
             req.channel = currWeighChnl;
             req.data.Add(d);
             commService.AddUserRequest(req);
@@ -982,7 +982,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetTAS(int chnl)
         {
             CommRequest req = new CommRequest();
-            req.command = 265;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_TAS;
             req.channel = chnl;
 
             commService.AddUserRequest(req);
@@ -997,7 +997,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             d.USHORT16_0 = val;
 
             CommRequest req = new CommRequest();
-            req.command = 283;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_TAS;
             req.channel = currWeighChnl;
             req.data.Add(d);
 
@@ -1026,13 +1026,10 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             SetTAV();
         }
 
-        /// <summary>
-        /// The read uses command 271.
-        /// </summary>
         private void GetTAV(int chnl)
         {
             CommRequest req = new CommRequest();
-            req.command = 271;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_TAV;
             req.channel = chnl;
 
             commService.AddUserRequest(req);

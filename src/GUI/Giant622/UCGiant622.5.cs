@@ -51,7 +51,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             DU.INT32 = tav;
 
             request = new CommRequest();
-            request.command = 289;
+            request.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_TAV;
             request.channel = currWeighChnl;
             request.data.Add(DU);
             commService.AddUserRequest(request);
@@ -84,7 +84,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void SetWeightTAR(int tarCommand)
         {
             CommRequest request = new CommRequest();
-            request.command = 309;
+            request.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_UNTARTAR;
             request.channel = currWeighChnl;
             request.data.Add(new DataUnion { USHORT16_0 = (ushort)tarCommand });
             commService.AddUserRequest(request);
@@ -117,7 +117,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetVSR(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 276;
+            request.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_VSR;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -133,7 +133,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             DataUnion du = new DataUnion();
             du.USHORT16_0 = vsr;
             CommRequest request = new CommRequest();
-            request.command = 294;
+            request.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_VSR;
             request.channel = currWeighChnl;
             request.data.Add(du);
             commService.AddUserRequest(request);
@@ -163,7 +163,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetVST(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 277;
+            request.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_VST;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -175,7 +175,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             DataUnion du = new DataUnion();
             du.USHORT16_0 = vst;
             CommRequest request = new CommRequest();
-            request.command = 295;
+            request.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_VST;
             request.channel = currWeighChnl;
             request.data.Add(du);
             commService.AddUserRequest(request);
@@ -193,7 +193,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetLIE(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 313;
+            request.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_LIE;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -210,7 +210,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             DataUnion du = new DataUnion();
             du.USHORT16_0 = lie;
             CommRequest request = new CommRequest();
-            request.command = 316;
+            request.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_LIE;
             request.data.Add(du);
             commService.AddUserRequest(request);
         }
@@ -227,7 +227,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetLIN(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 314;
+            request.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_LIN;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -244,7 +244,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             DataUnion du = new DataUnion();
             du.USHORT16_0 = lin;
             CommRequest request = new CommRequest();
-            request.command = 317;
+            request.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_LIN;
             request.data.Add(du);
             commService.AddUserRequest(request);
         }
@@ -261,7 +261,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetLIV(int chnl)
         {
             CommRequest request = new CommRequest();
-            request.command = 315;
+            request.command = (int)ENUM_COMMAND_GIANT622.GET_WEIGHT_LIV;
             request.channel = chnl;
             commService.AddUserRequest(request);
         }
@@ -355,7 +355,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetDeviceInfo()
         {
             CommRequest request = new CommRequest();
-            request.command = 176;
+            request.command = (int)ENUM_COMMAND_GIANT622.GET_DEVICE_NAMEVERSION;
             commService.AddUserRequest(request);
         }
 
@@ -372,7 +372,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetModInfo()
         {
             CommRequest request = new CommRequest();
-            request.command = 192;
+            request.command = (int)ENUM_COMMAND_GIANT622.GET_MODINFO;
             commService.AddUserRequest(request);
         }
 
@@ -391,14 +391,14 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         private void GetUsart()
         {
             CommRequest request = new CommRequest();
-            request.command = 208;
+            request.command = (int)ENUM_COMMAND_GIANT622.GET_USART;
             commService.AddUserRequest(request);
         }
 
         private void GetUsartAddressSwitch()
         {
             CommRequest request = new CommRequest();
-            request.command = 224;
+            request.command = (int)ENUM_COMMAND_GIANT622.GET_USARTADDRESSSWITCH;
             // Unlike the other reads in this file, this one goes through AddCommonRequest.
             commService.AddCommonRequest(request);
         }
@@ -414,7 +414,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             // protocol, parity, data bits, stop bits, response delay and active output interval.
             // The device reads them by position, so they must not be reordered.
             CommRequest request = new CommRequest();
-            request.command = 209;
+            request.command = (int)ENUM_COMMAND_GIANT622.SET_USART;
             IList<DataUnion> data = request.data;
 
             ushort dataItem;
@@ -465,7 +465,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
 
         private void GetMSV(){
             CommRequest request = new CommRequest();
-            request.command = 0;
+            request.command = (int)ENUM_COMMAND_GIANT622.GET_MEASVALUE;
             commService.AddCommonRequest(request);
         }
 
@@ -511,7 +511,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
                 return;
             }
             CommRequest request = new CommRequest();
-            request.command = 193;
+            request.command = (int)ENUM_COMMAND_GIANT622.SET_MODINFO;
             IList<DataUnion> data = request.data;
             ushort DEVICE_MANU_YEAR;
             ushort DEVICE_MANU_MONTH_DAY;
@@ -718,14 +718,14 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             DU = new DataUnion();
             DU.INT32 = wte;
             request.data.Add(DU);
-            request.command = 318;
+            request.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_LIVE;
             request.startReference = startAddr;
             commService.AddUserRequest(request);
             request = new CommRequest();
             DU = new DataUnion();
             DU.INT32 = wta;
             request.data.Add(DU);
-            request.command = 319;
+            request.command = (int)ENUM_COMMAND_GIANT622.SET_WEIGHT_LIVA;
             request.startReference = (ushort)(startAddr + 2);
             commService.AddUserRequest(request);
         }

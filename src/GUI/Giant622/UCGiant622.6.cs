@@ -52,7 +52,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             }
 
             // Three separate requests are queued in this order: config, setpoint, deadband. Each
-            // helper validates its own input, so an unparsable setpoint skips only command 322
+            // helper validates its own input, so an unparsable setpoint skips only SET_DQ_SP
             // while the config and deadband requests still go out.
             SetDQCfg(0);
             SetDQSP(0);
@@ -171,7 +171,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             CommRequest req = new CommRequest();
             // Write commands are even and the matching read is the next odd number: 320/321
             // config, 322/323 setpoint, 324/325 deadband.
-            req.command = 320;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_DQ_CFG;
             req.channel = dqChnl;
             req.data.Add(du);
 
@@ -212,7 +212,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             du.INT32 = intVal;
 
             CommRequest req = new CommRequest();
-            req.command = 322;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_DQ_SP;
             req.channel = dqChnl;
             req.data.Add(du);
 
@@ -248,7 +248,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             du.INT32 = intVal;
 
             CommRequest req = new CommRequest();
-            req.command = 324;
+            req.command = (int)ENUM_COMMAND_GIANT622.SET_DQ_DB;
             req.channel = dqChnl;
             req.data.Add(du);
 
@@ -313,28 +313,28 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             // The read requests set neither channel nor data, so every Get button queues the same
             // three requests.
             CommRequest req = new CommRequest();
-            req.command = 321;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_DQ_CFG;
             commService.AddUserRequest(req);
         }
 
         private void GetDQSP()
         {
             CommRequest req = new CommRequest();
-            req.command = 323;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_DQ_SP;
             commService.AddUserRequest(req);
         }
 
         private void GetDQDB()
         {
             CommRequest req = new CommRequest();
-            req.command = 325;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_DQ_DB;
             commService.AddUserRequest(req);
         }
 
         private void GetDQStatus()
         {
             CommRequest req = new CommRequest();
-            req.command = 327;
+            req.command = (int)ENUM_COMMAND_GIANT622.GET_DQ_STATUS;
             // Status is queued with AddCommonRequest, unlike the user-triggered reads and writes,
             // which use AddUserRequest.
             commService.AddCommonRequest(req);
