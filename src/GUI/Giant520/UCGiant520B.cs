@@ -2035,7 +2035,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
         private void GetZSE()
         {
             CommRequest req = new CommRequest();
-            req.command = 1312;
+            req.command = (int)ENUM_COMMAND_GIANT520.GET_WEIGHT_ZSE;
             commService.AddUserRequest(req);
             return;
         }
@@ -2756,7 +2756,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
         private void GetMSV()
         {
             CommRequest req = new CommRequest();
-            req.command = 0;
+            req.command = (int)ENUM_COMMAND_GIANT520.GET_MEASVALUE;
             // The measurement read is queued with AddCommonRequest, like the address switch read.
             commService.AddCommonRequest(req);
             return;

@@ -343,14 +343,14 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         private void GetDIAG()
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 2;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_DIAG;
             commService.AddCommonRequest(commRequest);
         }
 
         private void GetSystemStatus()
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 4;
+            commRequest.command = (int)ENUM_COMMAND_GIANT522.GET_SYSTEMSTATUS;
             commService.AddUserRequest(commRequest);
         }
 
