@@ -498,12 +498,12 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             buttonStopComm.Enabled = false;
             buttonRefreshParam.Enabled = false;
             // 初始化曲线
-            InitZegGraph();
+            InitZedGraph();
             // 初始化运行状态面板
             ControlMoveResize cmr1 = new ControlMoveResize(groupBoxSystemStatus, this);
             ControlMoveResize cmr2 = new ControlMoveResize(groupBoxRealtimeCurve, this);
 
-            // This overrides the Enable done in InitZegGraph; the timer runs only while
+            // This overrides the Enable done in InitZedGraph; the timer runs only while
             // communication is active.
             timerRealtime.Enabled = false;
             groupBoxRealtimeCurve.Visible = false;
@@ -539,7 +539,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
                 return;
             }
 
-            // X is seconds since InitZegGraph stored tickStart.
+            // X is seconds since InitZedGraph stored tickStart.
             double x = (Environment.TickCount - tickStart) / 1000.0;
             // msv is read here on the UI thread, so this plots the last value stored.
             double y = msv[0];
@@ -584,7 +584,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
         /// <summary>
         /// 初始化实时曲线
         /// </summary>
-        private void InitZegGraph()
+        private void InitZedGraph()
         {
             GraphPane pane;
 
@@ -620,7 +620,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             pane.XAxis.Scale.MajorStep = 1;
             zedGraphControlChnl1.AxisChange();
 
-            // The timer is started here, but UCGiant204_Load disables it again after InitZegGraph
+            // The timer is started here, but UCGiant204_Load disables it again after InitZedGraph
             // returns, so plotting begins only when communication starts.
             timerRealtime.Interval = 50;
             timerRealtime.Enabled = true;

@@ -270,12 +270,12 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
             this.buttonRefreshParam.Enabled = false;
 
             this.progressBar.Style = ProgressBarStyle.Blocks;
-            this.InitZegGraph();
+            this.InitZedGraph();
 
             // This lets the curve group box be moved and resized inside this control.
             ControlMoveResize cmr = new ControlMoveResize(this.groupBoxRealtimeCurve, this);
 
-            // InitZegGraph has just started the timer, and this turns it off again. The curve only
+            // InitZedGraph has just started the timer, and this turns it off again. The curve only
             // runs after buttonStartComm_Click enables the timer.
             timerRealtime.Enabled = false;
 
@@ -330,7 +330,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
         /// <summary>
         /// This sets up one empty curve. timerRealtime_Tick always uses CurveList[0].
         /// </summary>
-        private void InitZegGraph()
+        private void InitZedGraph()
         {
             #region Gravh
 

@@ -517,9 +517,9 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant521
             buttonStartComm.Enabled = true;
             buttonStopComm.Enabled = false;
             buttonRefreshParam.Enabled = false;
-            // InitZegGraph starts the timer, so it is disabled again a few lines below until
+            // InitZedGraph starts the timer, so it is disabled again a few lines below until
             // communication starts.
-            InitZegGraph();
+            InitZedGraph();
 
             // Lets the two pop-up group boxes be moved and resized inside this control.
             ControlMoveResize cmr = new ControlMoveResize(groupBoxSystemStatus, this);
@@ -548,7 +548,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant521
             if (list == null)
                 return;
 
-            // X is seconds since InitZegGraph stored tickStart. For example, 2500 ms later it is
+            // X is seconds since InitZedGraph stored tickStart. For example, 2500 ms later it is
             // 2.5.
             double seconds = (Environment.TickCount - tickStart) / 1000.0;
             list.Add(seconds, msv[0]);
@@ -566,7 +566,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant521
             zedGraphControlChnl0.Invalidate();
         }
 
-        private void InitZegGraph()
+        private void InitZedGraph()
         {
             GraphPane pane = zedGraphControlChnl0.GraphPane;
 

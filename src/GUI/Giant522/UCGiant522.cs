@@ -495,12 +495,12 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             buttonStopComm.Enabled = false;
             buttonRefreshParam.Enabled = false;
             // 初始化曲线
-            InitZegGraph();
+            InitZedGraph();
             // 初始化运行状态面板
             ControlMoveResize cmr1 = new ControlMoveResize(groupBoxSystemStatus, this);
             ControlMoveResize cmr2 = new ControlMoveResize(groupBoxRealtimeCurve, this);
 
-            // This overrides the Enable done in InitZegGraph; the timer runs only while
+            // This overrides the Enable done in InitZedGraph; the timer runs only while
             // communication is active.
             timerRealtime.Enabled = false;
             groupBoxRealtimeCurve.Visible = false;
@@ -536,7 +536,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
                 return;
             }
 
-            // X is seconds since InitZegGraph stored tickStart; Environment.TickCount is in
+            // X is seconds since InitZedGraph stored tickStart; Environment.TickCount is in
             // milliseconds, so a difference of 2500 plots at 2.5 s.
             double x = (Environment.TickCount - tickStart) / 1000.0;
             // msv is read here on the UI thread, so this plots the last value stored, which need
@@ -584,7 +584,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
         /// <summary>
         /// 初始化实时曲线
         /// </summary>
-        private void InitZegGraph()
+        private void InitZedGraph()
         {
             GraphPane pane;
 
@@ -620,7 +620,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             pane.XAxis.Scale.MajorStep = 1;
             zedGraphControlChnl1.AxisChange();
 
-            // The timer is started here, but UCGiant522_Load disables it again after InitZegGraph
+            // The timer is started here, but UCGiant522_Load disables it again after InitZedGraph
             // returns, so plotting begins only when communication starts.
             timerRealtime.Interval = 50;
             timerRealtime.Enabled = true;

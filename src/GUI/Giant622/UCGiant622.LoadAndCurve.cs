@@ -251,7 +251,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             #endregion
 
             #region 注册其它补充界面控件
-            InitZegGraph();
+            InitZedGraph();
             // The ControlMoveResize instances are not kept in fields; they stay alive only as long
             // as the objects they attach to hold references to them.
             ControlMoveResize _cmr_LI = new ControlMoveResize(this.groupBoxLI, this);
@@ -259,7 +259,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             ControlMoveResize _cmr_DQ = new ControlMoveResize(this.groupBoxDQ, this);
             #endregion 
 
-            // Plotting is switched off again here after InitZegGraph enabled it, and the curve and
+            // Plotting is switched off again here after InitZedGraph enabled it, and the curve and
             // linearization panels and their buttons are hidden.
             this.timerRealtime.Enabled = false;
             this.groupBoxRealtimeCurve.Visible = false;
@@ -281,20 +281,20 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             if (gPaneChnl0.CurveList.Count <= 0)
                 return;
 
-            // InitZegGraph adds exactly one curve per pane, so index 0 is the weight curve; adding
+            // InitZedGraph adds exactly one curve per pane, so index 0 is the weight curve; adding
             // another curve before it would redirect these points.
             LineItem curve = gPaneChnl0.CurveList[0] as LineItem;
             if (curve == null)
                 return;
 
             // Points are added through IPointListEdit, which the RollingPointPairList created in
-            // InitZegGraph provides; a plain read-only point list would make this return and
+            // InitZedGraph provides; a plain read-only point list would make this return and
             // freeze the plot.
             IPointListEdit list = curve.Points as IPointListEdit;
             if (list == null)
                 return;
 
-            // Seconds since InitZegGraph set tickStart; Environment.TickCount is a signed
+            // Seconds since InitZedGraph set tickStart; Environment.TickCount is a signed
             // millisecond count, so the difference is divided by 1000.0 to get a double, e.g.
             // 12500 ms gives 12.5. Both channels use this one time value so their curves stay
             // aligned.
@@ -309,7 +309,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
             if (time > xScale.Max - xScale.MajorStep)
             {
                 xScale.Max = time + xScale.MajorStep;
-                // The 10.0 window width matches the 0..10 range set in InitZegGraph; changing one
+                // The 10.0 window width matches the 0..10 range set in InitZedGraph; changing one
                 // without the other makes the first scroll jump.
                 xScale.Min = xScale.Max - 10.0;
             }
@@ -346,7 +346,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
         /// <summary>
         /// 为显示实时切向曲线做的初始化
         /// </summary>
-        private void InitZegGraph()
+        private void InitZedGraph()
         {
             //通道0
             GraphPane myPane = this.zedGraphControlChnl0.GraphPane;
