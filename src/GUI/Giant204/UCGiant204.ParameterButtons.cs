@@ -848,7 +848,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             // as 0.
             value = (UInt16)(int)comboBoxFUS.SelectedValue;
             DataUnion data = new DataUnion();
-            data.USHORT16_0 = (UInt16)value;
+            data.USHORT16_0 = value;
             CommRequest request = new CommRequest();
             request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_FUS;
             request.channel = currWeighChnl;
@@ -970,7 +970,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             // 16 bits reach USHORT16_0.
             value = (UInt16)(int)comboBoxFMD.SelectedValue;
             DataUnion data = new DataUnion();
-            data.USHORT16_0 = (UInt16)value;
+            data.USHORT16_0 = value;
             CommRequest request = new CommRequest();
             request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_FMD;
             request.channel = currWeighChnl;
@@ -1001,7 +1001,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             // can be written.
             value = (UInt16)(int)comboBoxFILTER1.SelectedValue;
             DataUnion data = new DataUnion();
-            data.USHORT16_0 = (UInt16)value;
+            data.USHORT16_0 = value;
             CommRequest request = new CommRequest();
             request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_FILTER1;
             request.channel = currWeighChnl;
@@ -1031,7 +1031,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             // Filter parameter 2 follows the same unbox-then-truncate rule as filter parameter 1.
             value = (UInt16)(int)comboBoxFILTER2.SelectedValue;
             DataUnion data = new DataUnion();
-            data.USHORT16_0 = (UInt16)value;
+            data.USHORT16_0 = value;
             CommRequest request = new CommRequest();
             request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_FILTER2;
             request.channel = currWeighChnl;
@@ -1050,7 +1050,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             // TDD is write-only from this panel: no read button or Get method is shown for it.
             value = (UInt16)(int)comboBoxTDD.SelectedValue;
             DataUnion data = new DataUnion();
-            data.USHORT16_0 = (UInt16)value;
+            data.USHORT16_0 = value;
             CommRequest request = new CommRequest();
             request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_TDD;
             request.channel = currWeighChnl;
@@ -1080,7 +1080,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             // ADI value from the combo box, sent as one 16-bit word with SET_WEIGHT_ADI.
             value = (UInt16)(int)comboBoxADI.SelectedValue;
             DataUnion data = new DataUnion();
-            data.USHORT16_0 = (UInt16)value;
+            data.USHORT16_0 = value;
             CommRequest request = new CommRequest();
             request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_ADI;
             request.channel = currWeighChnl;
@@ -1111,7 +1111,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             // matching read is GET_WEIGHT_DIV.
             value = (UInt16)(int)comboBoxDIV.SelectedValue;
             DataUnion data = new DataUnion();
-            data.USHORT16_0 = (UInt16)value;
+            data.USHORT16_0 = value;
             CommRequest request = new CommRequest();
             request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_DIV;
             request.channel = currWeighChnl;
@@ -1142,7 +1142,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             UInt16 value = 0;
             value = (UInt16)(int)comboBoxZSE.SelectedValue;
             DataUnion data = new DataUnion();
-            data.USHORT16_0 = (UInt16)value;
+            data.USHORT16_0 = value;
             CommRequest request = new CommRequest();
             request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_ZSE;
             request.channel = currWeighChnl;
@@ -1172,7 +1172,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             // The zero tracking range write (292) pairs with read 274.
             value = (UInt16)(int)comboBoxZCR.SelectedValue;
             DataUnion data = new DataUnion();
-            data.USHORT16_0 = (UInt16)value;
+            data.USHORT16_0 = value;
             CommRequest request = new CommRequest();
             request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_ZCR;
             request.channel = currWeighChnl;
@@ -1203,7 +1203,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             // write is 290 and the read is 272.
             value = (UInt16)(int)comboBoxZTR.SelectedValue;
             DataUnion data = new DataUnion();
-            data.USHORT16_0 = (UInt16)value;
+            data.USHORT16_0 = value;
             CommRequest request = new CommRequest();
             request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_ZTR;
             request.channel = currWeighChnl;
@@ -1233,7 +1233,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
             // The TAS write (283) pairs with read 265.
             value = (UInt16)(int)comboBoxTAS.SelectedValue;
             DataUnion data = new DataUnion();
-            data.USHORT16_0 = (UInt16)value;
+            data.USHORT16_0 = value;
             CommRequest request = new CommRequest();
             request.command = (int)ENUM_COMMAND_Giant204.SET_WEIGHT_TAS;
             request.channel = currWeighChnl;
