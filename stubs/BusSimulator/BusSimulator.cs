@@ -1,7 +1,8 @@
-// Stand-in for the weighing modules (hardware): a Modbus RTU slave that answers on one end of a
-// socat pty pair for one simulated device per unit address. Each device is a plain register bank
-// (65536 holding registers and coils): FC16 stores, FC03 and FC01 read back what is stored. A frame
-// for another address or with a bad CRC gets no answer. Usage: mono BusSimulator.exe <pty path>
+// Stand-in for the weighing modules (hardware): a Modbus RTU and ASCII slave that answers on one end
+// of a socat pty pair for one simulated device per unit address. Each device is a plain register
+// bank (65536 holding registers and coils): FC16 stores, FC03 and FC01 read back what is stored. A
+// frame for another address, with a bad CRC or LRC, or in the framing that the device's protocol
+// register does not name (0 RTU, 1 ASCII) gets no answer. Usage: mono BusSimulator.exe <pty path>
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,9 +15,12 @@ namespace BusSimulator
         public readonly bool[] Coils = new bool[65536];
         /// <summary>32-bit values, high word first, that follow the live measured value.</summary>
         public readonly List<int> LiveRegisters = new List<int>();
+        /// <summary>The register of the module's serial settings that holds its protocol.</summary>
+        public readonly int ProtocolRegister;
 
         public Device(ushort code)
         {
+            ProtocolRegister = code == 520 ? 0x202 : 0x1202;
             Registers[0xEFF0] = 512;
             Registers[0xEFF1] = code;
             Registers[0xEFF2] = 0x0100;
@@ -147,7 +151,7 @@ namespace BusSimulator
                     {
                         frame.Add(buffer[i]);
                     }
-                    int length = RequestLength(frame);
+                    int length = frame[0] == ':' ? AsciiLength(frame) : RequestLength(frame);
                     if (length < 0)
                     {
                         frame.Clear();
@@ -186,6 +190,14 @@ namespace BusSimulator
             }
         }
 
+        /// <summary>Length of the ASCII frame begun in frame: up to its LF, 0 while unknown, -1 if not hex.</summary>
+        private static int AsciiLength(List<byte> frame)
+        {
+            byte last = frame[frame.Count - 1];
+            if (last == '\n') return frame.Count;
+            return frame.Count == 1 || last == '\r' || Uri.IsHexDigit((char)last) ? 0 : -1;
+        }
+
         public static ushort Crc16(byte[] buffer, int length)
         {
             ushort crc = 0xFFFF;
@@ -203,9 +215,27 @@ namespace BusSimulator
         private static byte[] Answer(byte[] request)
         {
             Device device;
+            bool ascii = request[0] == ':';
+            if (ascii)
+            {
+                // ':', the frame and its LRC in hex, CR LF; the check below then takes it as RTU.
+                int size = (request.Length - 3) / 2;
+                byte[] frame = new byte[size + 1];
+                byte lrc = 0;
+                for (int i = 0; i < size; i++)
+                {
+                    frame[i] = Convert.ToByte(System.Text.Encoding.ASCII.GetString(request, 1 + 2 * i, 2), 16);
+                    lrc += frame[i];
+                }
+                if (lrc != 0 || size < 3) return null;
+                ushort rtuCrc = Crc16(frame, size - 1);
+                frame[size - 1] = (byte)rtuCrc;
+                frame[size] = (byte)(rtuCrc >> 8);
+                request = frame;
+            }
             ushort crc = Crc16(request, request.Length - 2);
             if (request[request.Length - 2] != (byte)crc || request[request.Length - 1] != (byte)(crc >> 8)
-                || !Devices.TryGetValue(request[0], out device))
+                || !Devices.TryGetValue(request[0], out device) || device.Registers[device.ProtocolRegister] != (ascii ? 1 : 0))
             {
                 return null;
             }
@@ -246,6 +276,18 @@ namespace BusSimulator
                         reply.AddRange(new byte[] { request[2], request[3], request[4], request[5] });
                         break;
                 }
+            }
+            if (ascii)
+            {
+                byte lrc = 0;
+                System.Text.StringBuilder text = new System.Text.StringBuilder(":");
+                foreach (byte b in reply)
+                {
+                    lrc += b;
+                    text.Append(b.ToString("X2"));
+                }
+                text.Append(((byte)-lrc).ToString("X2")).Append("\r\n");
+                return System.Text.Encoding.ASCII.GetBytes(text.ToString());
             }
             crc = Crc16(reply.ToArray(), reply.Count);
             reply.Add((byte)crc);

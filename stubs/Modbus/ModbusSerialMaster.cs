@@ -1,8 +1,9 @@
 // Stand-in for the Modbus master library the program names: no registry serves it, so this is a
 // small replacement written from the program's calls. It speaks real Modbus RTU (FC01, FC03, FC16
-// with CRC-16) over the SerialPort it is given.
+// with CRC-16) or Modbus ASCII (the same in hex with an LRC) over the SerialPort it is given.
 using System;
 using System.IO.Ports;
+using System.Text;
 using System.Threading;
 
 namespace Modbus.Device
@@ -32,17 +33,24 @@ namespace Modbus.Device
     public class ModbusSerialMaster : IModbusSerialMaster
     {
         private readonly SerialPort port;
+        private readonly bool ascii;
 
-        private ModbusSerialMaster(SerialPort port)
+        private ModbusSerialMaster(SerialPort port, bool ascii)
         {
             this.port = port;
+            this.ascii = ascii;
         }
 
         public ModbusTransport Transport { get; } = new ModbusTransport();
 
         public static IModbusSerialMaster CreateRtu(SerialPort serialPort)
         {
-            return new ModbusSerialMaster(serialPort);
+            return new ModbusSerialMaster(serialPort, false);
+        }
+
+        public static IModbusSerialMaster CreateAscii(SerialPort serialPort)
+        {
+            return new ModbusSerialMaster(serialPort, true);
         }
 
         public bool[] ReadCoils(byte slaveAddress, ushort startAddress, ushort numberOfPoints)
@@ -100,8 +108,8 @@ namespace Modbus.Device
         }
 
         /// <summary>
-        /// Sends the request with its CRC and waits for a valid reply of the expected length
-        /// (without CRC); tries 1 + Retries times, then throws TimeoutException.
+        /// Sends the request with its CRC (or in ASCII) and waits for a valid reply of the expected
+        /// length (without CRC); tries 1 + Retries times, then throws TimeoutException.
         /// </summary>
         private byte[] Transact(byte[] pdu, int replyLength)
         {
@@ -110,12 +118,16 @@ namespace Modbus.Device
             ushort crc = Crc16(pdu, pdu.Length);
             request[pdu.Length] = (byte)crc;
             request[pdu.Length + 1] = (byte)(crc >> 8);
+            if (ascii)
+            {
+                request = Encoding.ASCII.GetBytes(":" + Hex(pdu, pdu.Length) + "\r\n");
+            }
             for (int attempt = 0; ; attempt++)
             {
                 port.DiscardInBuffer();
                 port.WriteTimeout = Transport.WriteTimeout;
                 port.Write(request, 0, request.Length);
-                byte[] reply = Receive(pdu[0], pdu[1], replyLength + 2);
+                byte[] reply = ascii ? ReceiveAscii(pdu[0], pdu[1], replyLength) : Receive(pdu[0], pdu[1], replyLength + 2);
                 if (reply != null)
                 {
                     return reply;
@@ -169,6 +181,66 @@ namespace Modbus.Device
                 throw new InvalidOperationException(string.Format("Modbus exception reply: function {0}, code {1}.", function, buffer[2]));
             }
             return buffer[1] == function ? buffer : null;
+        }
+
+        /// <summary>The bytes and their LRC (the negated sum) as hex digits.</summary>
+        private static string Hex(byte[] frame, int length)
+        {
+            StringBuilder text = new StringBuilder();
+            byte lrc = 0;
+            for (int i = 0; i < length; i++)
+            {
+                lrc += frame[i];
+                text.Append(frame[i].ToString("X2"));
+            }
+            return text.Append(((byte)-lrc).ToString("X2")).ToString();
+        }
+
+        /// <summary>
+        /// Reads an ASCII frame up to its LF or until ReadTimeout has passed. Returns its bytes
+        /// (without LRC), or null on silence or a frame that fails its checks; throws on an
+        /// exception reply.
+        /// </summary>
+        private byte[] ReceiveAscii(byte slave, byte function, int length)
+        {
+            StringBuilder text = new StringBuilder();
+            DateTime deadline = DateTime.Now.AddMilliseconds(Transport.ReadTimeout);
+            while (text.Length == 0 || text[text.Length - 1] != '\n')
+            {
+                int remaining = (int)(deadline - DateTime.Now).TotalMilliseconds;
+                if (remaining <= 0)
+                {
+                    return null;
+                }
+                port.ReadTimeout = remaining;
+                try
+                {
+                    text.Append((char)port.ReadByte());
+                }
+                catch (TimeoutException)
+                {
+                    return null;
+                }
+            }
+            string frame = text.ToString().Trim();
+            if (frame.Length < 7 || frame[0] != ':' || frame.Length % 2 == 0)
+            {
+                return null;
+            }
+            byte[] buffer = new byte[(frame.Length - 1) / 2 - 1];
+            for (int i = 0; i < buffer.Length; i++)
+            {
+                buffer[i] = Convert.ToByte(frame.Substring(1 + 2 * i, 2), 16);
+            }
+            if (buffer[0] != slave || ":" + Hex(buffer, buffer.Length) != frame)
+            {
+                return null;
+            }
+            if (buffer[1] == (function | 0x80))
+            {
+                throw new InvalidOperationException(string.Format("Modbus exception reply: function {0}, code {1}.", function, buffer[2]));
+            }
+            return buffer[1] == function && buffer.Length == length ? buffer : null;
         }
     }
 }
