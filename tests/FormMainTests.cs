@@ -63,12 +63,12 @@ namespace GiantOneSet.Tests
             form.Close();
         }
 
-        /// <summary>The simulated port's place in the port list.</summary>
-        private static int PortIndex()
+        /// <summary>The port's place in the port list, by default the simulated port's.</summary>
+        private static int PortIndex(string port = null)
         {
             Bus.Start();
-            foreach (DataItem item in Constant.commPorts)
-                if (item.Name == Bus.Port) return item.Value;
+            for (int i = 0; i < Constant.commPorts.Count; i++)
+                if (((DataItem)Constant.commPorts[i]).Name == (port ?? Bus.Port)) return i;
             return -1;
         }
 
@@ -104,16 +104,36 @@ namespace GiantOneSet.Tests
             return null;
         }
 
-        /// <summary>Searches the simulated port at addresses 1 to 6 (6 has no device).</summary>
-        private void Search(FormMain form)
+        /// <summary>Searches the ports at addresses 1 to 6 (6 has no device) with the protocol at
+        /// that place in the list.</summary>
+        private void Search(FormMain form, int protocol, params string[] ports)
         {
             Answer(f => Bus.Click(f, "buttonOK"), f =>
             {
-                Check(f, "checkedListBoxPort", PortIndex());
+                foreach (string port in ports) Check(f, "checkedListBoxPort", PortIndex(port));
+                Bus.Get<CheckedListBox>(f, "checkedListBoxProtocol").SetItemChecked(0, false);
+                Check(f, "checkedListBoxProtocol", protocol);
                 Type(f, "textBoxModbusAddressTo", "6");
                 Bus.Click(f, "buttonOK");
             });
             Tool(form, "toolStripButtonSearchDevices");
+        }
+
+        /// <summary>Double-clicks the found device and presses Start on the page its tab shows.</summary>
+        private Control Open(FormMain form, TreeNode device)
+        {
+            TreeView tree = Bus.Get<TreeView>(form, "treeViewDevices");
+            tree.SelectedNode = device;
+            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+            Control page = Bus.Get<TabControl>(form, "tabControlDevices").SelectedTab.Controls[0];
+            // Start on the page connects with the handed-over settings: no settings dialog.
+            Answer(f => f.Close());
+            Bus.Click(page, "buttonStartComm");
+            Assert.True(Bus.WaitFor(() => ((ICommController)page).IsRunning()), device.Text);
+            Assert.Single(steps);
+            steps.Clear();
+            return page;
         }
 
         [Fact]
@@ -134,7 +154,12 @@ namespace GiantOneSet.Tests
         {
             using (FormMain form = Start())
             {
-                Search(form);
+                // A port listed at start and gone since comes first: the search goes on past it.
+                DataItem gone = new DataItem();
+                gone.name = Bus.Port + "-gone";
+                Constant.commPorts.Insert(0, gone);
+                try { Search(form, 0, gone.name, Bus.Port); }
+                finally { Constant.commPorts.Remove(gone); }
                 TreeNodeCollection devices = PortNode(form).Nodes;
                 Assert.Equal(5, devices.Count);
                 TabControl tabs = Bus.Get<TabControl>(form, "tabControlDevices");
@@ -146,21 +171,28 @@ namespace GiantOneSet.Tests
                     Assert.Equal(i + 1, found.modbusAddress);
                     Assert.Equal(Bus.Port, found.commPort);
                     Assert.Equal(9600, found.commBaudrate);
-
-                    TreeView tree = Bus.Get<TreeView>(form, "treeViewDevices");
-                    tree.SelectedNode = devices[i];
-                    typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+                    Control page = Open(form, devices[i]);
                     Assert.Equal(names[i], tabs.SelectedTab.Text);
-
-                    // Start on the page connects with the handed-over settings: no settings dialog.
-                    Control page = tabs.SelectedTab.Controls[0];
-                    Answer(f => f.Close());
-                    Bus.Click(page, "buttonStartComm");
-                    Assert.True(Bus.WaitFor(() => ((ICommController)page).IsRunning()), names[i]);
-                    Assert.Single(steps);
-                    steps.Clear();
                     Bus.Click(page, "buttonStopComm");
+                }
+
+                // Searched with Modbus-ASCII, only the device set to it answers, and its page talks ASCII.
+                BusSimulator.Device ascii = Bus.Device(2);
+                ascii.Registers[ascii.ProtocolRegister] = 1;
+                ascii.Registers[0x11] = 4321;
+                try
+                {
+                    Search(form, 1, Bus.Port);
+                    Assert.Equal(6, devices.Count);
+                    Assert.StartsWith("Giant521--", devices[5].Text);
+                    Assert.Contains(":Modbus-ASCII", devices[5].Text);
+                    Control page = Open(form, devices[5]);
+                    Assert.True(Bus.WaitFor(() => Bus.Get<TextBox>(page, "textBoxLDW").Text == "4321"));
+                    Bus.Click(page, "buttonStopComm");
+                }
+                finally
+                {
+                    ascii.Registers[ascii.ProtocolRegister] = 0;
                 }
             }
         }
@@ -189,16 +221,22 @@ namespace GiantOneSet.Tests
         {
             using (FormMain form = Start())
             {
-                // Addresses 1 to 247 take about 50 s when searched to the end.
+                // Addresses 6 to 247 have no device: each probe waits 1000 ms twice.
                 Answer(f => Bus.Click(f, "buttonOK"), f =>
                 {
                     Check(f, "checkedListBoxPort", PortIndex());
+                    Type(f, "textBoxModbusAddressFrom", "6");
                     Type(f, "textBoxModbusAddressTo", "247");
+                    Bus.Get<ComboBox>(f, "comboBoxTimeout").SelectedIndex = 9;
                     Bus.Click(f, "buttonOK");
                 }, f => f.Close());
                 Tool(form, "toolStripButtonSearchDevices");
                 System.ComponentModel.BackgroundWorker worker = Bus.Get<System.ComponentModel.BackgroundWorker>(form, "bkWorker");
+                // No other search starts until the stopped one has ended with its probe.
+                ToolStripButton search = Bus.Get<ToolStripButton>(form, "toolStripButtonSearchDevices");
+                Assert.False(search.Enabled);
                 Assert.True(Bus.WaitFor(() => !worker.IsBusy, 3000));
+                Assert.True(search.Enabled);
             }
         }
 

@@ -56,6 +56,7 @@ namespace Com.DrasaRen.GiantOneSet.GUI
         public void CompleteWork(object sender, RunWorkerCompletedEventArgs e)
         {
             notifyForm.Close();
+            toolStripButtonSearchDevices.Enabled = true;
         }
 
         private delegate void AddDevicesDelegate(DeviceCommParams deviceCommParams);
@@ -131,28 +132,30 @@ namespace Com.DrasaRen.GiantOneSet.GUI
                                         serialPort.DataBits = databit;
                                         serialPort.Parity = parity;
                                         serialPort.StopBits = stopbit;
-                                        // Open sits outside the try below. If it throws, for
-                                        // example because the port is already in use, DoWork ends
-                                        // and the exception reaches CompleteWork through the
-                                        // worker.
-                                        serialPort.Open();
 
                                         Modbus.Device.IModbusSerialMaster masterTmp;
-                                        // This always builds an RTU master, whatever protocol the
-                                        // current item names. The protocol value is only recorded
-                                        // in the result.
-                                        masterTmp = Modbus.Device.ModbusSerialMaster.CreateRtu(serialPort);
+                                        // The master speaks the protocol the current item names.
+                                        if (protocol0.Value == (int)UsartProtocol.SER_PROTOCOL_MODBUS_ASCII)
+                                        {
+                                            masterTmp = Modbus.Device.ModbusSerialMaster.CreateAscii(serialPort);
+                                        }
+                                        else
+                                        {
+                                            masterTmp = Modbus.Device.ModbusSerialMaster.CreateRtu(serialPort);
+                                        }
                                         (masterTmp.Transport).ReadTimeout = commTimeout;
                                         (masterTmp.Transport).Retries = commRetryCount;
                                         (masterTmp.Transport).WaitToRetryMilliseconds = 0;
 
                                         try
                                         {
+                                            // A port that cannot be opened, for example because it
+                                            // is in use or gone, throws here, and so does a unit
+                                            // that does not answer within the timeout and retries.
+                                            // The empty catch turns that into "no device at this
+                                            // address with these settings" and moves on.
+                                            serialPort.Open();
                                             ushort[] senddata = null;
-                                            // A unit that does not answer within the timeout and
-                                            // retries throws here. The empty catch turns that into
-                                            // "no device at this address with these settings" and
-                                            // moves on.
                                             senddata = masterTmp.ReadHoldingRegisters((byte)address,
                                                 DeviceDatamodelCommon.MBR_DEVICE_MODULENAME1_EX,
                                                 DeviceDatamodelCommon.MBR_DEVICE_NAMEVERSION_NUM);
@@ -490,6 +493,9 @@ namespace Com.DrasaRen.GiantOneSet.GUI
                 notifyForm = new FormProgress();
                 notifyForm.StartPosition = FormStartPosition.CenterParent; //central
                 bkWorker.WorkerReportsProgress = true;
+                // No other search starts until this one has completed, even when its dialog is
+                // closed early.
+                toolStripButtonSearchDevices.Enabled = false;
                 // The worker is started before the modal progress dialog is shown, so progress
                 // reports have a form to update.
                 bkWorker.RunWorkerAsync();

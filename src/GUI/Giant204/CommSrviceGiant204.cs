@@ -111,8 +111,9 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204 {
                 }
                 return;
             }
-            //Init modbus master
-            IModbusSerialMaster master = ModbusSerialMaster.CreateRtu(port);
+            //Init modbus master, for the protocol the settings name
+            IModbusSerialMaster master = deviceCommParams.commProtocol == (int)UsartProtocol.SER_PROTOCOL_MODBUS_ASCII
+                ? ModbusSerialMaster.CreateAscii(port) : ModbusSerialMaster.CreateRtu(port);
             // The read timeout and the retry count apply to every request below. The per-request
             // overrides further down restore these values after their write.
             master.Transport.ReadTimeout = deviceCommParams.commTimeout;

@@ -9,7 +9,7 @@ using System.Threading;
 namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
 {
     /// <summary>
-    /// Owns one serial Modbus RTU link to a single device and runs all traffic on the thread that
+    /// Owns one serial Modbus link to a single device and runs all traffic on the thread that
     /// calls DoWork. User commands are served one at a time, oldest first. Polling commands are
     /// repeated in turn whenever no user command is waiting. Every handled command is reported
     /// through MessageSend.
@@ -109,8 +109,10 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant520
                 return;
             }
 
-            // RTU framing over the opened port. The master is used only from this thread.
-            IModbusSerialMaster master = ModbusSerialMaster.CreateRtu(sp);
+            // RTU or ASCII framing, as the settings name, over the opened port. The master is used
+            // only from this thread.
+            IModbusSerialMaster master = deviceCommParams.commProtocol == (int)UsartProtocol.SER_PROTOCOL_MODBUS_ASCII
+                ? ModbusSerialMaster.CreateAscii(sp) : ModbusSerialMaster.CreateRtu(sp);
             // Default read timeout and retry count for every request. A few slow writes below
             // raise these for a single call and then put them back.
             master.Transport.ReadTimeout = deviceCommParams.commTimeout;

@@ -11,7 +11,7 @@ using Com.DrasaRen.GiantOneSet.Common;
 namespace Com.DrasaRen.GiantOneSet.GUI.Giant521
 {
     /// <summary>
-    /// Runs one serial Modbus RTU session on a worker thread. Operator requests are served first,
+    /// Runs one serial Modbus session on a worker thread. Operator requests are served first,
     /// in arrival order, and cyclic polls rotate in between. Every handled command raises
     /// MessageSend once with a localized text, on success or on error.
     /// </summary>
@@ -123,9 +123,10 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant521
                 return;
             }
 
-            // The RTU master wraps the port for the whole session, and the transport settings
-            // below apply to every transaction.
-            IModbusSerialMaster master = ModbusSerialMaster.CreateRtu(port);
+            // The RTU or ASCII master, as the settings name, wraps the port for the whole session,
+            // and the transport settings below apply to every transaction.
+            IModbusSerialMaster master = deviceCommParams.commProtocol == (int)UsartProtocol.SER_PROTOCOL_MODBUS_ASCII
+                ? ModbusSerialMaster.CreateAscii(port) : ModbusSerialMaster.CreateRtu(port);
             master.Transport.ReadTimeout = deviceCommParams.commTimeout;
             master.Transport.Retries = deviceCommParams.commRetryCount;
             // Wait 50 ms between retries, so the module gets a quiet gap before the frame is

@@ -128,7 +128,8 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant522
             }
 
 
-            IModbusSerialMaster devices = ModbusSerialMaster.CreateRtu(port);
+            IModbusSerialMaster devices = deviceCommParams.commProtocol == (int)UsartProtocol.SER_PROTOCOL_MODBUS_ASCII
+                ? ModbusSerialMaster.CreateAscii(port) : ModbusSerialMaster.CreateRtu(port);
             devices.Transport.ReadTimeout = deviceCommParams.commTimeout;
             devices.Transport.Retries = deviceCommParams.commRetryCount;
             // With Retries set, a failed transaction is repeated after a 50 ms pause before the

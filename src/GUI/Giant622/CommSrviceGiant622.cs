@@ -9,7 +9,7 @@ using Com.DrasaRen.GiantOneSet.Common;
 namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
 {
     /// <summary>
-    /// Background Modbus RTU worker for the two-channel instrument. Callers queue requests from any
+    /// Background Modbus worker for the two-channel instrument. Callers queue requests from any
     /// thread, DoWork runs the serial loop on its own thread, and every result comes back through
     /// MessageSend.
     /// </summary>
@@ -105,9 +105,10 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant622
                 }
                 return;
             }
-            // RTU framing over the port opened above. Timeout and retry count come from the
-            // settings, and there is a fixed 50 ms pause between retries.
-            master = ModbusSerialMaster.CreateRtu(defaultPort);
+            // RTU or ASCII framing, as the settings name, over the port opened above. Timeout and
+            // retry count come from the settings, and there is a fixed 50 ms pause between retries.
+            master = deviceCommParams.commProtocol == (int)UsartProtocol.SER_PROTOCOL_MODBUS_ASCII
+                ? ModbusSerialMaster.CreateAscii(defaultPort) : ModbusSerialMaster.CreateRtu(defaultPort);
             master.Transport.ReadTimeout = deviceCommParams.commTimeout;
             master.Transport.Retries = deviceCommParams.commRetryCount;
             master.Transport.WaitToRetryMilliseconds = 50;
