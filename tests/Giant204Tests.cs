@@ -308,7 +308,12 @@ namespace GiantOneSet.Tests
         public void BadValuesAreRefusedAndAllOnesIsMinusOne()
         {
             Bus.Click(page, "buttonGetLDW");
-            Assert.True(Shown(Resources.INFO_COMM_NOT_STARTED));
+            foreach (string box in new[] { "textBoxUsartAddress", "textBoxUsartResponseDelay", "textBoxUsartActiveOutputInterval" })
+                Bus.Get<TextBox>(page, box).Text = "4";
+            Bus.Click(page, "buttonSetUsart");
+            Bus.Click(page, "buttonSystemStatus");
+            Bus.Click(page, "buttonGetSystemStatus");
+            Assert.True(Bus.WaitFor(() => Bus.Dialogs.FindAll(d => d.Contains(Resources.INFO_COMM_NOT_STARTED)).Count == 3));
             Connect();
             Bus.Get<TextBox>(page, "textBoxLDW").Text = "12x";
             Bus.Click(page, "buttonSetLDW");

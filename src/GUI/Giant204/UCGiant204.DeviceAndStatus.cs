@@ -201,6 +201,10 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 		
 		private void buttonSetUsart_Click(object sender, System.EventArgs e)
 		{
+			if(!IsRunning()){
+				MessageBox.Show(Properties.Resources.ResourceManager.GetString("INFO_COMM_NOT_STARTED"));
+				return;
+			}
 			int chnl = 0;
 			if(comboBoxDevicePort.SelectedValue!=null){
 				chnl = (int)comboBoxDevicePort.SelectedValue;
@@ -330,20 +334,25 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 			IList<DataUnion> lst = req.data;
 			ushort yy, mo, da, hh, mi, se;
 			String v;
-			v = textBoxDeviceManuDate.Text.Trim();
-			String[] vv = v.Split(new char[]{'-'});
-			// The date must look like "year-month-day" with at least three parts, the form
-			// buttonFillModInfo writes. A missing part or a non-number throws here, before
-			// anything is queued.
-			yy = UInt16.Parse(vv[0]);
-			mo = UInt16.Parse(vv[1]);
-			da = UInt16.Parse(vv[2]);
-			v = textBoxDeviceManuTime.Text.Trim();
-			vv = v.Split(new char[]{':'});
-			hh = UInt16.Parse(vv[0]);
-			mi = UInt16.Parse(vv[1]);
-			v = textBoxDeviceSerNo.Text.Trim();
-			se = UInt16.Parse(v);
+			try{
+				v = textBoxDeviceManuDate.Text.Trim();
+				String[] vv = v.Split(new char[]{'-'});
+				// The date must look like "year-month-day" with at least three parts, the form
+				// buttonFillModInfo writes. A missing part or a non-number shows the
+				// incorrect-value message, and nothing is queued.
+				yy = UInt16.Parse(vv[0]);
+				mo = UInt16.Parse(vv[1]);
+				da = UInt16.Parse(vv[2]);
+				v = textBoxDeviceManuTime.Text.Trim();
+				vv = v.Split(new char[]{':'});
+				hh = UInt16.Parse(vv[0]);
+				mi = UInt16.Parse(vv[1]);
+				v = textBoxDeviceSerNo.Text.Trim();
+				se = UInt16.Parse(v);
+			}catch(Exception){
+				MessageBox.Show(Properties.Resources.ResourceManager.GetString("INFO_VALUE_INCORRECT"));
+				return;
+			}
 			
 			// Four registers go out in this order: year, month/day, hour/minute, serial number.
 			DataUnion dt;
@@ -696,6 +705,10 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 
 		private void buttonGetSystemStatus_Click(object sender, System.EventArgs e)
 		{
+			if(!IsRunning()){
+				MessageBox.Show(Properties.Resources.ResourceManager.GetString("INFO_COMM_NOT_STARTED"));
+				return;
+			}
 			GetSystemStatus();
 		}
 		
@@ -703,7 +716,6 @@ namespace Com.DrasaRen.GiantOneSet.GUI.Giant204
 		{
 			CommRequest req = new CommRequest();
 			req.command = 	4;
-			// Unlike the other handlers, this queues without checking IsRunning first.
 			commService.AddUserRequest(req) ;
 		}
 
