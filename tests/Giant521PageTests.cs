@@ -88,6 +88,9 @@ namespace GiantOneSet.Tests
             Assert.Equal("---", Cell(2));
             Assert.Contains(Texts521.GetString("CHNLSTATUS_WEIGH_STABLE_STABLE"), Cell(7));
             Assert.Contains(Texts521.GetString("CHNLSTATUS_WEIGH_DATAREADY_OK"), Cell(7));
+            device.Registers[0x1002] = 0x0209;
+            try { Assert.True(Bus.WaitFor(() => Cell(7).Contains("正方向超量程") && !Cell(7).Contains("负方向"))); }
+            finally { device.Registers[0x1002] = 0x0201; }
 
             Get<CheckBox>("checkBoxFastRead").Checked = false;
             Assert.True(Bus.WaitFor(() => Cell(2) != "---"));

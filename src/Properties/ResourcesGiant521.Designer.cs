@@ -129,7 +129,7 @@ namespace Com.DrasaRen.GiantOneSet.Properties {
         }
         
         /// <summary>
-        ///   查找类似 额定量程-负方向超量程 的本地化字符串。
+        ///   查找类似 额定量程-正方向超量程 的本地化字符串。
         /// </summary>
         internal static string CHNLSTATUS_WEIGH_POSITIVE_OVERRANGE {
             get {
